@@ -1,0 +1,10 @@
+namespace Velsavel.Updater
+{
+    public class Model
+    {
+        public Model() 
+        { 
+
+        }
+    }
+}

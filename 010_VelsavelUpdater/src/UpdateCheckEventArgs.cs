@@ -1,0 +1,10 @@
+namespace Velsavel.Updater
+{
+    public class UpdateCheckEventArgs
+    {
+        public string ApplicationName {get;set;}
+        public string CurrentVersion { get; set; }
+        public string NewVersion { get; set; }
+        public bool UpdateAvalible { get; set; }
+    }
+}
