@@ -1,7 +1,6 @@
 using Velsavel.Data.Types;
 using System;
 using System.Linq.Expressions;
-using Velsavel.Data.DataAccess;
 using System.Linq;
 
 namespace Velsavel.Products.Cyvevo.Uploader.Common

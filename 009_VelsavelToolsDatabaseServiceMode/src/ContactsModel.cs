@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using ServiceStack.DataAnnotations;
-using ServiceStack.OrmLite;
 
 namespace Velsavel.Tools.Database.ServiceModel
 {

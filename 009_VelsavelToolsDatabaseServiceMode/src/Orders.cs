@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ServiceStack.OrmLite;
 
 namespace Velsavel.Tools.Database.ServiceModel
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Security;
 
-using ServiceStack.OrmLite;
 
 using Velsavel.Tools.Database.ServiceModel;
 

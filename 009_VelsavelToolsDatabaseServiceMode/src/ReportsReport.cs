@@ -1,5 +1,4 @@
 using System;
-using ServiceStack.OrmLite;
 
 namespace Velsavel.Tools.Database.ServiceModel
 {

@@ -61,7 +61,7 @@ namespace Velsavel.Updater
 
         private string _appVersion = "";
 
-        private string _serverAddr = "http://update.example/updates";
+        private string _serverAddr = System.Configuration.ConfigurationManager.AppSettings["UpdateServerAddress"] ?? "http://update.example/updates";
 
         public UpdateClient(string appName, string appVersion)
         {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using ServiceStack;
-using ServiceStack.DataAnnotations;
 using Velsavel.Products.Cyvevo.Monitor.ServiceModel.Types;
 using Velsavel.Products.Cyvevo.Monitor.ServiceModel;
 
