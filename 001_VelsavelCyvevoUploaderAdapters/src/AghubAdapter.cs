@@ -13,6 +13,7 @@ using Velsavel.Cyvevo.Uploader.Adapters;
 using Velsavel.Cyvevo.Uploader.Adapters.Properties;
 using Velsavel.Cyvevo.Uploader.Adapters.EnviromentService;
 using Velsavel.Cyvevo.Uploader.Adapters.WaterService;
+using Velsavel.Products.Cyvevo.Uploader.Common;
 
 namespace Velsavel.Cyvevo.Uploader.Adapters
 {

@@ -320,4 +320,11 @@ namespace Velsavel.Products.Cyvevo.Uploader
             this.ResumeLayout(false);
         }
     }
+
+    /// <summary>
+    /// The form's panel, holding one AquaflexSensorConfigControl per sensor
+    /// </summary>
+    public class AquaflexDBSettingsFlowLayoutPanel : FlowLayoutPanel
+    {
+    }
 }

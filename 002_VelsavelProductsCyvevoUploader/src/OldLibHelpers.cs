@@ -24,7 +24,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
             foreach (string file in files)
             {
                 //Need to do this to get the correct location of the old settings this point is prior to old library installer which would have been disposed by device connect when it was initalised
-                Velsavel.Cyvevo.Uploader.UploaderSettings.InstallPath = path;
+                Velsavel.Products.Cyvevo.Uploader.Common.UploaderSettings.InstallPath = path;
 
                 if (Path.GetFileName(file) == "Preferences.bin")
                 {
@@ -48,7 +48,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
                         Velsavel.Cyvevo.Uploader.Adapters.AghubAdapter adaOld = new Velsavel.Cyvevo.Uploader.Adapters.AghubAdapter();
 
                         List<IAdapterSetting> lis = adaOld.GetConfiguration();
-                        Velsavel.Cyvevo.Uploader.Aquaflex.AquaflexSensorList sensors = adaOld.SensorList;
+                        Velsavel.Products.Cyvevo.Uploader.Common.AquaflexSensorList sensors = adaOld.SensorList;
 
                         Velsavel.Products.Cyvevo.Uploader.Adapters.AghubAdapter adapterNew = new Velsavel.Products.Cyvevo.Uploader.Adapters.AghubAdapter();
                         adapterNew.Configuration.DatabaseName = Velsavel.Cyvevo.Uploader.Aquaflex.AquaflexDatabase.AquaflexDatabaseFile;
@@ -67,7 +67,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
                             adapterNew.Configuration.SetSettingValue("UploadIntervalMinutes", lis.Find(delegate(Velsavel.Cyvevo.Uploader.IAdapterSetting q) { return q.SettingName == "UploadIntervalMinutes"; }).SettingValue);
 
                             //add sensors from the old library to the new adapter config
-                            foreach (Velsavel.Cyvevo.Uploader.Aquaflex.AquaflexSensor sensor in sensors)
+                            foreach (Velsavel.Products.Cyvevo.Uploader.Common.AquaflexSensor sensor in sensors)
                             {
                                 // A metered sensor's type code packs the meter in as
                                 // type*100+meter, so type 3 with meter 2 becomes 302. A meter id
@@ -139,7 +139,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
 
                         //we need to use reflection to get the database name prior to moving
                         List<IAdapterSetting> lis = adaOld.GetConfiguration();
-                        Velsavel.Cyvevo.Uploader.Aquaflex.AquaflexSensorList sensors = adaOld.SensorList;
+                        Velsavel.Products.Cyvevo.Uploader.Common.AquaflexSensorList sensors = adaOld.SensorList;
                         // The old FtpAdapter keeps its database file name only in the private
                         // "_preferences" field. If that field or its DatabaseFileName property is
                         // renamed, GetField or GetProperty returns null and this throws.
@@ -171,7 +171,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
                             adapterNew.Configuration.SetSettingValue("FTPFolder", lis.Find(delegate(Velsavel.Cyvevo.Uploader.IAdapterSetting q) { return q.SettingName == "FTP Folder"; }).SettingValue);
                             adapterNew.Configuration.SetSettingValue("SiteName", lis.Find(delegate(Velsavel.Cyvevo.Uploader.IAdapterSetting q) { return q.SettingName == "Site name"; }).SettingValue);
                             //add sensors from the old library to the new adapter config.
-                            foreach (Velsavel.Cyvevo.Uploader.Aquaflex.AquaflexSensor sensor in sensors)
+                            foreach (Velsavel.Products.Cyvevo.Uploader.Common.AquaflexSensor sensor in sensors)
                             {
                                 int sensortype = sensor.MeterId > 0 ? (sensor.SensorType * 100) + sensor.MeterId : sensor.SensorType;
 

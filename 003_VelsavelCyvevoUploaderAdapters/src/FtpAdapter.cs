@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using System.Threading;
 using Velsavel.Cyvevo.Uploader;
 using Velsavel.Cyvevo.Uploader.Aquaflex;
+using Velsavel.Products.Cyvevo.Uploader.Common;
 using System.Diagnostics;
 using System.Deployment.Application;
 
@@ -593,7 +594,7 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                         // The branch is chosen by CalculatedType. The row check inside each branch
                         // compares against SensorType, and any mismatch throws into the catch
                         // below, which rolls back this sensor.
-                        switch (sensor.CalculatedType)
+                        switch ((AquaflexDatabaseSensorType)sensor.CalculatedType)
                         {
                             #region flow, floco, volume processor
                             case AquaflexDatabaseSensorType.Flowmeter:

@@ -1,6 +1,7 @@
 using Velsavel.Data;
 using Velsavel.Data.Types;
-using Velsavel.Products.Cyvevo.Uploader.Adapters.WaterService;
+using Velsavel.Cyvevo.Uploader.Adapters.WaterService;
+using WaterService = Velsavel.Cyvevo.Uploader.Adapters.WaterService;
 using Velsavel.Products.Cyvevo.Uploader.Common;
 using Velsavel.Windows.Aquaflex;
 using System;
@@ -10,7 +11,8 @@ using System.Linq;
 using System.Threading;
 using Velsavel.Products.Cyvevo.Uploader.Adapters.Properties;
 using System.ServiceModel.Security;
-using Velsavel.Products.Cyvevo.Uploader.Adapters.EnviromentService;
+using Velsavel.Cyvevo.Uploader.Adapters.EnviromentService;
+using EnviromentService = Velsavel.Cyvevo.Uploader.Adapters.EnviromentService;
 
 namespace Velsavel.Products.Cyvevo.Uploader.Adapters
 {

@@ -522,7 +522,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
         {
             get
             {
-                string sRetVal = "http://data.monitor-service.example:8081";
+                string sRetVal = Properties.Settings.Default.ServiceAddress;
                 return sRetVal ?? string.Empty;
             }
         }

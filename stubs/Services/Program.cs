@@ -36,6 +36,8 @@ namespace CyvevoServices
             var services = new List<IService>
             {
                 new UpdateService(),
+                new AghubService(),
+                new MonitorService(),
             };
 
             var listener = new HttpListener();

@@ -525,6 +525,67 @@ namespace Velsavel.Cyvevo.Uploader.Adapters.EnviromentService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public class SoilTapeEventsResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="SoilTapeEventsResponse", Namespace="http://Environment.Aghub.co.nz/", Order=0)]
+        public Velsavel.Cyvevo.Uploader.Adapters.EnviromentService.SoilTapeEventsResponseBody Body;
+        
+        public SoilTapeEventsResponse() {
+        }
+        
+        public SoilTapeEventsResponse(Velsavel.Cyvevo.Uploader.Adapters.EnviromentService.SoilTapeEventsResponseBody Body) {
+            this.Body = Body;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute()]
+    public class SoilTapeEventsResponseBody {
+        
+        public SoilTapeEventsResponseBody() {
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public class WeatherStationEventsRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="WeatherStationEvents", Namespace="http://Environment.Aghub.co.nz/", Order=0)]
+        public Velsavel.Cyvevo.Uploader.Adapters.EnviromentService.WeatherStationEventsRequestBody Body;
+        
+        public WeatherStationEventsRequest() {
+        }
+        
+        public WeatherStationEventsRequest(Velsavel.Cyvevo.Uploader.Adapters.EnviromentService.WeatherStationEventsRequestBody Body) {
+            this.Body = Body;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://Environment.Aghub.co.nz/")]
+    public class WeatherStationEventsRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public Velsavel.Cyvevo.Uploader.Adapters.EnviromentService.WeatherStationEvent[] Events;
+        
+        public WeatherStationEventsRequestBody() {
+        }
+        
+        public WeatherStationEventsRequestBody(Velsavel.Cyvevo.Uploader.Adapters.EnviromentService.WeatherStationEvent[] Events) {
+            this.Events = Events;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public class WeatherStationEventsResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Name="WeatherStationEventsResponse", Namespace="http://Environment.Aghub.co.nz/", Order=0)]
@@ -534,6 +595,67 @@ namespace Velsavel.Cyvevo.Uploader.Adapters.EnviromentService {
         }
         
         public WeatherStationEventsResponse(Velsavel.Cyvevo.Uploader.Adapters.EnviromentService.WeatherStationEventsResponseBody Body) {
+            this.Body = Body;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute()]
+    public class WeatherStationEventsResponseBody {
+        
+        public WeatherStationEventsResponseBody() {
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public class GetSampleIntervalRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="GetSampleInterval", Namespace="http://Environment.Aghub.co.nz/", Order=0)]
+        public Velsavel.Cyvevo.Uploader.Adapters.EnviromentService.GetSampleIntervalRequestBody Body;
+        
+        public GetSampleIntervalRequest() {
+        }
+        
+        public GetSampleIntervalRequest(Velsavel.Cyvevo.Uploader.Adapters.EnviromentService.GetSampleIntervalRequestBody Body) {
+            this.Body = Body;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://Environment.Aghub.co.nz/")]
+    public class GetSampleIntervalRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string FarmCode;
+        
+        public GetSampleIntervalRequestBody() {
+        }
+        
+        public GetSampleIntervalRequestBody(string FarmCode) {
+            this.FarmCode = FarmCode;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public class GetSampleIntervalResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="GetSampleIntervalResponse", Namespace="http://Environment.Aghub.co.nz/", Order=0)]
+        public Velsavel.Cyvevo.Uploader.Adapters.EnviromentService.GetSampleIntervalResponseBody Body;
+        
+        public GetSampleIntervalResponse() {
+        }
+        
+        public GetSampleIntervalResponse(Velsavel.Cyvevo.Uploader.Adapters.EnviromentService.GetSampleIntervalResponseBody Body) {
             this.Body = Body;
         }
     }

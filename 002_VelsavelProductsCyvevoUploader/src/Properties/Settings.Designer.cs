@@ -13,5 +13,17 @@ namespace Velsavel.Products.Cyvevo.Uploader.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string AquaflexDatabaseFile {
+            get {
+                return ((string)(this["AquaflexDatabaseFile"]));
+            }
+            set {
+                this["AquaflexDatabaseFile"] = value;
+            }
+        }
     }
 }

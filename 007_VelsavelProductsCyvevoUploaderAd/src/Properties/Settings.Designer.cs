@@ -22,5 +22,14 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters.Properties {
                 return ((string)(this["Station_DatabaseConnectionString"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://data.monitor-service.example:8081")]
+        public string ServiceAddress {
+            get {
+                return ((string)(this["ServiceAddress"]));
+            }
+        }
     }
 }

@@ -1,6 +1,6 @@
 namespace Velsavel.Products.Cyvevo.Uploader
 {
-    partial class AquaflexSensorConfigControl_old
+    partial class AquaflexSensorConfigControl
     {
         /// <summary> 
         /// Required designer variable.
@@ -192,7 +192,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
             this.portablePumpCombobox.Size = new System.Drawing.Size(295, 21);
             this.portablePumpCombobox.TabIndex = 16;
             // 
-            // AquaflexSensorConfigControl_old
+            // AquaflexSensorConfigControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

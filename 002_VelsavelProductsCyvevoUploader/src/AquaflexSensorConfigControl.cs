@@ -9,7 +9,7 @@ using Velsavel.Data.Types;
 
 namespace Velsavel.Products.Cyvevo.Uploader
 {
-    public partial class AquaflexSensorConfigControl_old : UserControl
+    public partial class AquaflexSensorConfigControl : UserControl
     {
 
        /// <summary>
@@ -37,7 +37,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
        /// the last-upload time. Analog sensors reuse the total box for an offset. Other types hide
        /// that box and show the type name.
        /// </summary>
-       public AquaflexSensorConfigControl_old(AdapterSensorProfile Sensor, string ControlName, AdapterSensorProfileList source) 
+       public AquaflexSensorConfigControl(AdapterSensorProfile Sensor, string ControlName, AdapterSensorProfileList source) 
         {
             _sensor = Sensor;
             InitializeComponent();

@@ -1,0 +1,69 @@
+// Stand-in for the AgHub SOAP services the AgHub adapters upload to (the EnvironmentLogging service:
+// SoilTapeEvents, WeatherStationEvents, GetSampleInterval; the WaterLogging service:
+// WaterMetricsEvents, LogEvents), under /aghub/. It asks for Basic credentials, records each event
+// it receives with the user name the client sent in received/aghub.log
+// ("<user> <operation> <field>=<value> ..."), and answers the operation's response envelope.
+// GetSampleInterval answers the farm's interval in minutes from <data>/aghub/<FarmCode>.interval,
+// else the default it keeps (DefaultSampleInterval).
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Xml.Linq;
+
+namespace CyvevoServices
+{
+    /// <summary>
+    /// The AgHub environment and water logging SOAP 1.1 services
+    /// </summary>
+    public class AghubService : IService
+    {
+        const int DefaultSampleInterval = 15;
+
+        static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
+
+        public string Prefix { get { return "/aghub"; } }
+
+        public void Handle(HttpListenerContext context, string path, string body)
+        {
+            string authorization = context.Request.Headers["Authorization"];
+            if (authorization == null || !authorization.StartsWith("Basic ", StringComparison.OrdinalIgnoreCase))
+            {
+                context.Response.AddHeader("WWW-Authenticate", "Basic realm=\"AgHub\"");
+                Program.Answer(context, 401, "text/plain", "Credentials required");
+                return;
+            }
+            string user = Encoding.UTF8.GetString(Convert.FromBase64String(authorization.Substring(6))).Split(':')[0];
+
+            XElement operation = XElement.Parse(body).Element(Soap + "Body").Elements().First();
+            XNamespace ns = operation.Name.Namespace;
+            var result = new XElement(ns + (operation.Name.LocalName + "Response"));
+            switch (operation.Name.LocalName)
+            {
+                case "SoilTapeEvents":
+                case "WeatherStationEvents":
+                case "WaterMetricsEvents":
+                case "LogEvents":
+                    var events = operation.Element(ns + "Events");
+                    foreach (XElement e in events == null ? Enumerable.Empty<XElement>() : events.Elements())
+                        Program.Record("aghub", user + " " + operation.Name.LocalName + " " +
+                            string.Join(" ", e.Elements().Select(field => field.Name.LocalName + "=" + field.Value)));
+                    break;
+                case "GetSampleInterval":
+                    string farmCode = (string)operation.Element(ns + "FarmCode") ?? "";
+                    string file = Path.Combine(Program.DataFolder, "aghub", farmCode + ".interval");
+                    int interval = File.Exists(file) ? int.Parse(File.ReadAllText(file).Trim()) : DefaultSampleInterval;
+                    Program.Record("aghub", user + " GetSampleInterval FarmCode=" + farmCode + " -> " + interval);
+                    result.Add(new XElement(ns + "GetSampleIntervalResult", interval));
+                    break;
+                default:
+                    Program.Answer(context, 500, "text/plain", "Unknown operation " + operation.Name);
+                    return;
+            }
+            var envelope = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "s", Soap),
+                new XElement(Soap + "Body", result));
+            Program.Answer(context, 200, "text/xml; charset=utf-8", envelope.ToString(SaveOptions.DisableFormatting));
+        }
+    }
+}

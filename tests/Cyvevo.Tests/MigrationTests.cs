@@ -1,0 +1,65 @@
+using System;
+using System.IO;
+using System.Linq;
+using Velsavel.Data.Types;
+using Velsavel.Products.Cyvevo.Uploader;
+using Velsavel.Products.Cyvevo.Uploader.Common;
+using Xunit;
+using OldAghub = Velsavel.Cyvevo.Uploader.Adapters.AghubAdapter;
+using OldFtp = Velsavel.Cyvevo.Uploader.Adapters.FtpAdapter;
+
+namespace Cyvevo.Tests
+{
+    public class MigrationTests : OldLibTest
+    {
+        [Fact]
+        public void CopyConfigsTurnsOldPreferencesIntoConfigurations()
+        {
+            UseOldLib("farm.aqd");
+            string install = UploaderSettings.AppInstallPath, configs = AdapterBase.AdapterConfigurationFolder;
+            Directory.CreateDirectory(install);
+            Directory.CreateDirectory(configs);
+            UploaderSettings.InstallPath = install;
+            var t = new DateTime(2024, 3, 5, 10, 0, 0);
+
+            // Preferences files written by the old adapters themselves
+            var aghub = new OldAghub();
+            aghub.UploadFrequency = 30;
+            Set(aghub, "AgHubUserName", "grower");
+            Set(aghub, "AgHubPassword", "secret");
+            aghub.SensorList.Add(new AquaflexSensor { Name = "Bore", SensorId = 18, LocationId = 2, SensorType = 4, UploadEnabled = true, AccumulatedTotal = 2.5, LatestTimeStampUploaded = t });
+            aghub.SaveConfiguration();
+            var ftp = new OldFtp("Farm Adapter");
+            Set(ftp, "Upload Period", 15);
+            Set(ftp, "FTP URL", "ftp://127.0.0.1/");
+            Set(ftp, "FTP Folder", "in");
+            Set(ftp, "Login name", "farmer");
+            Set(ftp, "Login password", "pass");
+            Set(ftp, "Site name", "Farm");
+            ftp.SensorList.Add(new AquaflexSensor { Name = "Rain", SensorId = 5, LocationId = 3, SensorType = 34 });
+            ftp.SensorList.Add(new AquaflexSensor { Name = "Well", SensorId = 5, LocationId = 4, SensorType = 14, MeterId = 17 });
+            ftp.SaveConfiguration();
+            new OldFtp("Kept Adapter");
+            File.WriteAllText(Path.Combine(configs, "KeptAdapterfarmPreferences.bin"), "kept");
+            File.WriteAllText(Path.Combine(install, "notes.bin"), "");
+
+            OldLibHelpers.CopyConfigs();
+
+            var ag = (AdapterConfig)AdapterConfig.Load(Path.Combine(configs, "AgHubAdapterfarmPreferences.bin"));
+            Assert.Equal(new object[] { 30, "grower", "secret" }, new object[] { ag.UploadPeriodMinutes, ag.GetSettingValue("AgHubUserName"), ag.GetSettingValue("AgHubPassword") });
+            var bore = ag.Sensors.Single();
+            Assert.Equal(new object[] { "184", 18, 2, true, 2.5, t, typeof(VolumeData).FullName },
+                new object[] { bore.Uid, bore.SensorId, bore.LocationId, bore.UploadEnabled, bore.AccumulatedTotal, bore.LatestTimeStampUploaded, bore.Type });
+
+            var site = (AdapterConfig)AdapterConfig.Load(Path.Combine(configs, "FarmAdapterfarmPreferences.bin"));
+            Assert.Equal(15, site.UploadPeriodMinutes);
+            Assert.Equal(new object[] { "ftp://127.0.0.1/", "in", "farmer", "pass", "Farm" },
+                new[] { "FTPUrl", "FTPFolder", "FTPUserName", "FTPPassword", "SiteName" }.Select(site.GetSettingValue));
+            // A rain gauge and a well depth meter (type 14, meter 17) are folded into their kinds.
+            Assert.Equal(new[] { "534/Raingauge", "51417/WellDepth" }, site.Sensors.Select(s => s.Uid + "/" + s.TypeOfSensor));
+
+            Assert.Equal("kept", File.ReadAllText(Path.Combine(configs, "KeptAdapterfarmPreferences.bin")));
+            Assert.Equal(3, Directory.GetFiles(configs).Length);
+        }
+    }
+}

@@ -1,0 +1,187 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading;
+using Velsavel.Products.Cyvevo.Uploader.Common;
+using Xunit;
+using OldAdapter = Velsavel.Cyvevo.Uploader.IAdapter;
+using OldAghub = Velsavel.Cyvevo.Uploader.Adapters.AghubAdapter;
+using OldDb = Velsavel.Cyvevo.Uploader.Aquaflex.AquaflexDatabase;
+using OldFtp = Velsavel.Cyvevo.Uploader.Adapters.FtpAdapter;
+
+namespace Cyvevo.Tests
+{
+    /// <summary>
+    /// Runs the old library in a new folder, made the install folder and the current directory
+    /// (where the old adapters write their logs); the current directory is given back after.
+    /// </summary>
+    public abstract class OldLibTest : IDisposable
+    {
+        private readonly string _cwd = Directory.GetCurrentDirectory();
+
+        protected static string UseOldLib(string database)
+        {
+            // Old adapters of earlier tests stay subscribed to the static database event: drop them.
+            typeof(OldDb).GetField("OnAquaflexDatabaseFilePathChange", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            string dir = Path.Combine(Path.GetTempPath(), "cyvevo-old-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Directory.SetCurrentDirectory(dir);
+            UploaderSettings.InstallPath = dir;
+            OldDb.AquaflexDatabaseFile = database;
+            return dir;
+        }
+
+        protected static void Set(OldAdapter adapter, string name, object value)
+        {
+            adapter.GetConfiguration().Single(s => s.SettingName == name).SettingValue = value;
+        }
+
+        protected static void Upload(OldAdapter adapter)
+        {
+            var done = new ManualResetEventSlim();
+            adapter.OnUploadComplete += sender => done.Set();
+            Assert.True(adapter.StartSendData());
+            Assert.True(done.Wait(60000));
+        }
+
+        protected static string Log(string dir, string name)
+        {
+            return File.ReadAllText(Directory.GetFiles(dir, "*" + name + "*.log").Single());
+        }
+
+        public void Dispose()
+        {
+            Directory.SetCurrentDirectory(_cwd);
+        }
+    }
+
+    [Collection("Services")]
+    public class OldAdaptersTests : OldLibTest
+    {
+        private readonly ServicesFixture _services;
+
+        public OldAdaptersTests(ServicesFixture services)
+        {
+            _services = services;
+        }
+
+        [Fact]
+        public void AghubAdapterSendsEachKindOfSensorAndKeepsItsPlace()
+        {
+            string db = TestDatabase.CreateAquaflex();
+            var t = new DateTime(2024, 3, 5, 10, 0, 0);
+            int soil = TestDatabase.AddAquaflexConfig(db, 17, 1, 0, "Tape");
+            int meter = TestDatabase.AddAquaflexConfig(db, 18, 2, 0, "Bore");
+            int level = TestDatabase.AddAquaflexConfig(db, 19, 8, 0, "Dam");
+            int weather = TestDatabase.AddAquaflexConfig(db, 20, 10, 0, "Air");
+            TestDatabase.AddAquaflexData(db, soil, 17, t, 31.5, 0, 12.25);
+            foreach (var (minutes, litres) in new[] { (0, 500.0), (10, 1500.0), (20, 250.0) })
+                TestDatabase.AddAquaflexData(db, meter, 18, t.AddMinutes(minutes), litres);
+            TestDatabase.AddAquaflexData(db, level, 19, t, 1.5);
+            TestDatabase.AddAquaflexData(db, weather, 20, t, 18.5);
+            string dir = UseOldLib(db);
+
+            var adapter = new OldAghub();
+            Set(adapter, "AgHubUserName", "old-grower");
+            adapter.SensorList.Add(new AquaflexSensor { SensorId = 17, LocationId = soil, SensorType = 1, Name = "Tape", UploadEnabled = true });
+            // The meter's first reading went up before: its total is rebuilt from it, in kL.
+            adapter.SensorList.Add(new AquaflexSensor { SensorId = 18, LocationId = meter, SensorType = 2, Name = "Bore", UploadEnabled = true, LatestTimeStampUploaded = t });
+            // A water level reading is offset by the sensor's total.
+            adapter.SensorList.Add(new AquaflexSensor { SensorId = 19, LocationId = level, SensorType = 8, Name = "Dam", UploadEnabled = true, AccumulatedTotal = 100 });
+            adapter.SensorList.Add(new AquaflexSensor { SensorId = 20, LocationId = weather, SensorType = 10, Name = "Air", UploadEnabled = true });
+            Upload(adapter);
+
+            var received = _services.Received("aghub").Where(l => l.StartsWith("old-grower ")).ToArray();
+            Assert.Contains(received, l => l.StartsWith("old-grower SoilTapeEvents") && l.Contains("DeviceID=1701") && l.Contains("MoistureValue1=31.5") && l.Contains("Temperature=12.25"));
+            Assert.Equal(new[] { "Accumulated=2", "Accumulated=2.25" }, received.Where(l => l.Contains("SerialNumber=1802"))
+                .Select(l => Regex.Match(l, @"Accumulated=\S+").Value));
+            Assert.Contains(received, l => l.Contains("WaterMetricsEvents") && l.Contains("SerialNumber=1908") && l.Contains("WaterLevel=101.5"));
+            Assert.Contains(received, l => l.StartsWith("old-grower WeatherStationEvents") && l.Contains("DeviceID=2010") && l.Contains("AirTemperature=18.5"));
+
+            // The preferences file keeps each sensor's place, for the next run and the migration.
+            var sensors = new OldAghub().SensorList;
+            Assert.Equal(new[] { t, t.AddMinutes(20), t, t }, sensors.Select(s => s.LatestTimeStampUploaded));
+            Assert.Equal(2.25, sensors[1].AccumulatedTotal, 6);
+            Assert.True(File.Exists(Path.Combine(dir, "AghubAdapter" + Path.GetFileNameWithoutExtension(db) + "Preferences.bin")));
+            Assert.Contains("Stopping upload", Log(dir, "Log AgHub"));
+        }
+
+        [Fact]
+        public void FtpAdapterUploadsOneCsvPerSensorAndRetriesAFailedOne()
+        {
+            string db = TestDatabase.CreateAquaflex();
+            var t = new DateTime(2024, 3, 5, 14, 30, 0);
+            int flow = TestDatabase.AddAquaflexConfig(db, 30, 11, 0, "Flow, main");
+            int moisture = TestDatabase.AddAquaflexConfig(db, 31, 29, 0, "Soil");
+            TestDatabase.AddAquaflexData(db, flow, 30, t, 2000);
+            TestDatabase.AddAquaflexData(db, flow, 30, t.AddMinutes(15), 3000);
+            TestDatabase.AddAquaflexData(db, moisture, 31, t, 35.5, 0, 14.25);
+            string dir = UseOldLib(db), served = Directory.CreateDirectory(Path.Combine(dir, "ftp", "in")).Parent.FullName;
+
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var server = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p " + port + " -w -u farmer -P pass -d \"" + served + "\"") { UseShellExecute = false, RedirectStandardError = true });
+            server.BeginErrorReadLine();
+            try
+            {
+                for (int i = 0; !Connects(port); i++)
+                    Assert.True(i < 100, "pyftpdlib did not start");
+
+                var adapter = new OldFtp("Test Adapter");
+                Set(adapter, "Site name", "Farm");
+                Set(adapter, "FTP URL", "ftp://127.0.0.1:" + port + "/");
+                Set(adapter, "FTP Folder", "missing");
+                Set(adapter, "Login name", "farmer");
+                Set(adapter, "Login password", "pass");
+                adapter.SensorList.Add(new AquaflexSensor { SensorId = 30, LocationId = flow, SensorType = 11, Name = "Flow, main", UploadEnabled = true });
+                adapter.SensorList.Add(new AquaflexSensor { SensorId = 31, LocationId = moisture, SensorType = 29, Name = "Soil", UploadEnabled = true });
+
+                // A folder the server doesn't have: each sensor fails and keeps its place.
+                Upload(adapter);
+                Assert.All(adapter.SensorList, s => Assert.Equal(DateTime.MinValue, s.LatestTimeStampUploaded));
+                Assert.Contains("Error,", Log(dir, "Test Adapter"));
+
+                Set(adapter, "FTP Folder", "in");
+                Upload(adapter);
+                var files = Directory.GetFiles(Path.Combine(served, "in")).OrderBy(f => f).Select(File.ReadAllLines).ToArray();
+                Assert.Equal(new[] { "Site=Farm,Location=3011,Name=Flow. main,Version=11", "Time/Date,Volume[3011]",
+                    t.ToString("dd/MM/yyyy hh:mm tt") + ",2000", t.AddMinutes(15).ToString("dd/MM/yyyy hh:mm tt") + ",3000" }, files[0]);
+                Assert.Equal(new[] { "Site=Farm,Location=3129,Name=Soil,Version=11", "Time/Date,Aquaflex_Moisture[31],Aquaflex_Temp[31]",
+                    t.ToString("dd/MM/yyyy hh:mm tt") + ",35.50,14.25" }, files[1]);
+                Assert.Equal(2, files.Length);
+
+                var kept = new OldFtp("Test Adapter");
+                Assert.Equal(new[] { t.AddMinutes(15), t }, kept.SensorList.Select(s => s.LatestTimeStampUploaded));
+                Assert.Equal(5, kept.SensorList[0].AccumulatedTotal);
+                Assert.Equal("in", kept.GetConfiguration().Single(s => s.SettingName == "FTP Folder").SettingValue);
+                Assert.Contains("Server response: 226", Log(dir, "Test Adapter"));
+            }
+            finally
+            {
+                server.Kill();
+                server.WaitForExit();
+            }
+        }
+
+        private static bool Connects(int port)
+        {
+            try
+            {
+                using (new TcpClient("127.0.0.1", port))
+                    return true;
+            }
+            catch (SocketException)
+            {
+                Thread.Sleep(100);
+                return false;
+            }
+        }
+    }
+}

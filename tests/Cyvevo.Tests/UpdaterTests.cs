@@ -1,0 +1,94 @@
+using System;
+using System.IO;
+using System.Threading;
+using Velsavel.Updater;
+using Xunit;
+
+namespace Cyvevo.Tests
+{
+    [Collection("Services")]
+    public class UpdaterTests
+    {
+        private readonly ServicesFixture _services;
+
+        public UpdaterTests(ServicesFixture services)
+        {
+            _services = services;
+            Hold("Cyvevo Uploader", "1.5", "CyvevoSetup-1.5.exe", "installer 1.5");
+            Hold("Cyvevo Uploader", "1.10", "CyvevoSetup-1.10.exe", "installer 1.10");
+        }
+
+        private void Hold(string application, string version, string file, string text)
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(_services.DataFolder, "updates", application, version));
+            File.WriteAllText(Path.Combine(folder.FullName, file), text);
+        }
+
+        private string NewFolder()
+        {
+            return Directory.CreateDirectory(Path.Combine(_services.DataFolder, Guid.NewGuid().ToString("N"))).FullName;
+        }
+
+        [Fact]
+        public void CheckForUpdateFindsANewerVersion()
+        {
+            UpdateCheckEventArgs checkedArgs = null;
+            var older = new UpdateClient("Cyvevo Uploader", "1.2");
+            older.UpdateCheckCompleted += (s, e) => checkedArgs = e;
+            Assert.True(older.CheckForUpdate());
+            Assert.True(checkedArgs.UpdateAvalible);
+            Assert.Equal("1.5", checkedArgs.NewVersion);
+            Assert.Contains(_services.Received("updates"), l => l.EndsWith("/Applications/Cyvevo%20Uploader?InstalledVersion=1.2"));
+
+            var same = new UpdateClient("Cyvevo Uploader", "1.5");
+            same.UpdateCheckCompleted += (s, e) => checkedArgs = e;
+            Assert.False(same.CheckForUpdate());
+            Assert.Equal("", checkedArgs.NewVersion);
+
+            // The server knows no such application: an error answer, like a server that is down.
+            var unknown = new UpdateClient("Cyvevo Unknown", "1.0");
+            Assert.False(unknown.CheckForUpdate());
+            Assert.NotEmpty(unknown.LastError);
+        }
+
+        [Fact]
+        public void StartCheckForUpdateRaisesUpdateCheckCompleted()
+        {
+            UpdateCheckEventArgs checkedArgs = null;
+            var done = new ManualResetEventSlim();
+            var client = new UpdateClient("Cyvevo Uploader", "1.2");
+            client.UpdateCheckCompleted += (s, e) => { checkedArgs = e; done.Set(); };
+            client.StartCheckForUpdate();
+            Assert.True(done.Wait(10000));
+            Assert.Equal("1.5", checkedArgs.NewVersion);
+        }
+
+        [Fact]
+        public void DownloadUpdateInstallerPutsTheInstallerInTheFolder()
+        {
+            var folder = NewFolder();
+            var client = new UpdateClient("Cyvevo Uploader", "1.2");
+            var path = client.DownloadUpdateInstaller(folder);
+            Assert.Equal(Path.Combine(folder, "CyvevoSetup-1.5.exe"), path);
+            Assert.Equal("installer 1.5", File.ReadAllText(path));
+
+            UpdateDownloadEventArgs downloaded = null;
+            var done = new ManualResetEventSlim();
+            client.UpdateDownloadCompleted += (s, e) => { downloaded = e; done.Set(); };
+            folder = NewFolder();
+            client.StartDownloadUpdateInstaller(folder);
+            Assert.True(done.Wait(10000));
+            Assert.True(downloaded.FileReceived);
+            Assert.Equal(Path.Combine(folder, "CyvevoSetup-1.5.exe"), downloaded.FilePath);
+        }
+
+        [Fact]
+        public void DownloadUpdateInstallerRefusesADownloadFileOfDotDot()
+        {
+            Hold("Cyvevo Broken", "2.0", "DownloadFile.txt", "..");
+            var client = new UpdateClient("Cyvevo Broken", "1.0");
+            Assert.Null(client.DownloadUpdateInstaller(NewFolder()));
+            Assert.Equal("Invalid download file name.", client.LastError);
+        }
+    }
+}
