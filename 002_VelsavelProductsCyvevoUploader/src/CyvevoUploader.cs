@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Velsavel.Products.Cyvevo.Uploader.Adapters;
 using Velsavel.Products.Cyvevo.Uploader.Common;
 using Velsavel.Updater;
 using Velsavel.Windows.Aquaflex;
@@ -48,6 +49,8 @@ namespace Velsavel.Products.Cyvevo.Uploader
             AquaflexDatabaseExtensions.SetAquaflexDatabaseFile(Properties.Settings.Default.AquaflexDatabaseFile);
             databaseTextBox.Text = AquaflexDatabaseExtensions.AquaflexDatabaseFile;
 
+            // Settings of the adapters before uploader V11 become configurations of the current ones
+            OldLibHelpers.CopyConfigs();
             foreach (var adapter in CreateAdapters())
             {
                 adapter.OnUploadStarting += Adapter_OnUploadStarting;
@@ -70,7 +73,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
         /// </summary>
         private static IEnumerable<IAdapter> CreateAdapters()
         {
-            return new List<IAdapter>();
+            return new List<IAdapter>() { new AghubAdapter(), new FtpAdapter() };
         }
 
         public List<IAdapter> Adapters { get { return _adapters; } }

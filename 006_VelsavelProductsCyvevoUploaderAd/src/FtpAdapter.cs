@@ -455,7 +455,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                                 response.Close();
 
                                 // find the latest timestamp from the sent data 
-                                sensor.LatestTimeStampUploaded = multiSensorList[sensorUid].Last().DataTimestamp;
+                                sensor.LatestTimeStampUploaded = new[] { sensor.LatestTimeStampUploaded, multiSensorList[sensorUid].Last().DataTimestamp }.Max();
                                 sensor.LastUploadTime = DateTime.Now;
                             }
                         }

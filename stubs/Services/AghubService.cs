@@ -1,8 +1,10 @@
 // Stand-in for the AgHub SOAP services the AgHub adapters upload to (the EnvironmentLogging service:
 // SoilTapeEvents, WeatherStationEvents, GetSampleInterval; the WaterLogging service:
-// WaterMetricsEvents, LogEvents), under /aghub/. It asks for Basic credentials, records each event
-// it receives with the user name the client sent in received/aghub.log
-// ("<user> <operation> <field>=<value> ..."), and answers the operation's response envelope.
+// WaterMetricsEvents, LogEvents), under /aghub/. It asks for Basic credentials, and refuses them
+// (401) when <data>/aghub/accounts holds the user ("user:password" lines) with another password.
+// It records each request with the user name the client sent and the events it holds in
+// received/aghub.log ("<user> <operation> [<field>=<value> ...] [...]"), and answers the
+// operation's response envelope.
 // GetSampleInterval answers the farm's interval in minutes from <data>/aghub/<FarmCode>.interval,
 // else the default it keeps (DefaultSampleInterval).
 using System;
@@ -28,13 +30,17 @@ namespace CyvevoServices
         public void Handle(HttpListenerContext context, string path, string body)
         {
             string authorization = context.Request.Headers["Authorization"];
-            if (authorization == null || !authorization.StartsWith("Basic ", StringComparison.OrdinalIgnoreCase))
+            string credentials = authorization != null && authorization.StartsWith("Basic ", StringComparison.OrdinalIgnoreCase)
+                ? Encoding.UTF8.GetString(Convert.FromBase64String(authorization.Substring(6))) : "";
+            string user = credentials.Split(':')[0];
+            string accounts = Path.Combine(Program.DataFolder, "aghub", "accounts");
+            if (user.Length == 0 || File.Exists(accounts) &&
+                File.ReadAllLines(accounts).Any(account => account.StartsWith(user + ":") && account != credentials))
             {
                 context.Response.AddHeader("WWW-Authenticate", "Basic realm=\"AgHub\"");
                 Program.Answer(context, 401, "text/plain", "Credentials required");
                 return;
             }
-            string user = Encoding.UTF8.GetString(Convert.FromBase64String(authorization.Substring(6))).Split(':')[0];
 
             XElement operation = XElement.Parse(body).Element(Soap + "Body").Elements().First();
             XNamespace ns = operation.Name.Namespace;
@@ -46,9 +52,9 @@ namespace CyvevoServices
                 case "WaterMetricsEvents":
                 case "LogEvents":
                     var events = operation.Element(ns + "Events");
-                    foreach (XElement e in events == null ? Enumerable.Empty<XElement>() : events.Elements())
-                        Program.Record("aghub", user + " " + operation.Name.LocalName + " " +
-                            string.Join(" ", e.Elements().Select(field => field.Name.LocalName + "=" + field.Value)));
+                    Program.Record("aghub", user + " " + operation.Name.LocalName + string.Concat(
+                        (events == null ? Enumerable.Empty<XElement>() : events.Elements()).Select(e =>
+                            " [" + string.Join(" ", e.Elements().Select(field => field.Name.LocalName + "=" + field.Value)) + "]")));
                     break;
                 case "GetSampleInterval":
                     string farmCode = (string)operation.Element(ns + "FarmCode") ?? "";

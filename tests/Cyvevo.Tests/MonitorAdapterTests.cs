@@ -30,7 +30,7 @@ namespace Cyvevo.Tests
         private readonly string _network = "Net" + Guid.NewGuid().ToString("N");
         private readonly string _stationDb = TestDatabase.Create("StationDatabase.sql");
         private readonly string _aquaflexDb = TestDatabase.CreateAquaflex();
-                private readonly MonitorAdapter _adapter;
+        private readonly MonitorAdapter _adapter;
 
         public MonitorAdapterTests(ServicesFixture services)
         {
@@ -57,7 +57,8 @@ namespace Cyvevo.Tests
 
         private void AddStation(params (string Column, object Value)[] values)
         {
-            var all = new (string, object)[] { ("NetworkName", _network), ("LastRecordTime", T0), ("BatteryVoltage", "3.6"), ("Download", true) }
+            var all = new (string, object)[] { ("NetworkName", _network), ("LastRecordTime", T0), ("BatteryVoltage", "3.6"), ("Download", true),
+                ("StationVersion", "1.0"), ("RadioFirmwareVersion", "1.0"), ("AquaflexSN1", ""), ("AquaflexSN2", "") }
                 .Where(d => !values.Any(v => v.Column == d.Item1)).Concat(values).ToList();
             TestDatabase.Execute(_stationDb, "INSERT INTO tblASHUnits (" + string.Join(", ", all.Select(v => v.Item1)) + ") VALUES ("
                 + string.Join(", ", all.Select(v => "?")) + ")", all.Select(v => v.Item2).ToArray());
@@ -95,8 +96,7 @@ namespace Cyvevo.Tests
             // an error, and the stations after it still go.
             AddStation(("StationNumber", 6), ("RadioID", ""), ("StationName", "B"), ("NetworkCode", 0));
             AddStation(("StationNumber", 5), ("RadioID", "12"), ("StationName", "A"), ("NetworkCode", 12), ("StationVersion", "2.1"),
-                ("RadioFirmwareVersion", "R7"), ("LoggingStarted", false), ("AquaflexSN1", "4321"), ("AquaflexSN2", "4400"),
-                ("Channel1", 1), ("Channel2", 8), ("Channel3", 0));
+                ("RadioFirmwareVersion", "R7"), ("AquaflexSN1", "4321"), ("AquaflexSN2", "4400"), ("Channel1", 1), ("Channel2", 8));
             int soil = TestDatabase.AddAquaflexConfig(_aquaflexDb, 4321, (int)AquaflexDatabaseSensorType.Aquaflex, 0, "Soil A");
             TestDatabase.AddAquaflexData(_aquaflexDb, soil, 4321, T0, 30);
             TestDatabase.AddAquaflexData(_aquaflexDb, soil, 4321, T0.AddHours(2), 41.5);
@@ -155,7 +155,7 @@ namespace Cyvevo.Tests
             Assert.True(_adapter.StartSendReports(new CancellationTokenSource(), _services.BaseUrl + "/monitor", _stationDb, _network, "77", "B1"));
 
             var reports = Received<MonitorReport>("/reports");
-            Assert.Equal(new[] { ("A", "12", "5", 3600, true, true, "4321"), ("B", "13", "6", 0, false, false, null) },
+            Assert.Equal(new[] { ("A", "12", "5", 3600, true, true, "4321"), ("B", "13", "6", 0, false, false, "") },
                 reports.Select(r => (r.Name, r.NNum, r.NCode, r.BattMv.Value, r.IsEnabled, r.IsLogging, r.Af1Serial)));
         }
 

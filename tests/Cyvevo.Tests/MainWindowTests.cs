@@ -1,0 +1,148 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Velsavel.Products.Cyvevo.Uploader;
+using Velsavel.Products.Cyvevo.Uploader.Common;
+using Velsavel.Windows.Aquaflex;
+using Xunit;
+
+namespace Cyvevo.Tests
+{
+    /// <summary>
+    /// The program's start and its main window, run as the program runs them: Application.Run on
+    /// a thread of their own, driven from the test thread
+    /// </summary>
+    [Collection("Services")]
+    public class MainWindowTests
+    {
+        private readonly ServicesFixture _services;
+
+        /// <summary>
+        /// The program's own settings, where it keeps the chosen database
+        /// </summary>
+        private static readonly System.Configuration.ApplicationSettingsBase ProgramSettings = (System.Configuration.ApplicationSettingsBase)typeof(CyvevoUploader).Assembly
+            .GetType("Velsavel.Products.Cyvevo.Uploader.Properties.Settings").GetProperty("Default").GetValue(null);
+
+        public MainWindowTests(ServicesFixture services)
+        {
+            _services = services;
+        }
+
+        /// <summary>
+        /// Runs start on a UI thread, waits for the main window, hands it to drive, then closes it
+        /// </summary>
+        private static void RunWindow(ThreadStart start, Action<CyvevoUploader> drive)
+        {
+            RunWindow(start, () => Application.OpenForms.OfType<CyvevoUploader>().FirstOrDefault(), drive);
+        }
+
+        private static void RunWindow(ThreadStart start, Func<CyvevoUploader> find, Action<CyvevoUploader> drive)
+        {
+            var ui = new Thread(start);
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            var window = WaitFor(find);
+            try
+            {
+                drive(window);
+            }
+            finally
+            {
+                window.Invoke(new Action(window.Close));
+                Assert.True(ui.Join(20000));
+            }
+        }
+
+        private static T WaitFor<T>(Func<T> found) where T : class
+        {
+            for (int i = 0; i < 300; i++)
+            {
+                var value = found();
+                if (value != null) return value;
+                Thread.Sleep(100);
+            }
+            throw new TimeoutException();
+        }
+
+        [Fact]
+        public void MinimizedStartKeepsTheWindowHiddenUntilTheIconBringsItBack()
+        {
+            AdapterLogFile.CheckAdapterlogFolder();
+            var oldLog = Path.Combine(AdapterLogFile.AdapterLogFolder, "Old 00 01 01.log");
+            File.WriteAllText(oldLog, "old");
+            File.SetLastWriteTime(oldLog, new DateTime(2000, 1, 1));
+            typeof(CyvevoUploader).Assembly.GetType("Velsavel.Products.Cyvevo.Uploader.Program")
+                .GetMethod("StartupCheck", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            Assert.True(Directory.Exists(AdapterBase.AdapterConfigurationFolder) && Directory.Exists(AdapterBase.AdapterDataFolder) && Directory.Exists(UploaderSettings.UpdatesFolder));
+            Assert.False(File.Exists(oldLog));
+
+            // What Program does with -minimized; a shown form is listed in OpenForms
+            CyvevoUploader window = null;
+            RunWindow(() =>
+            {
+                window = new CyvevoUploader() { WindowState = FormWindowState.Minimized, ShowInTaskbar = false };
+                window.Hide();
+                Application.Run(window);
+            }, () =>
+            {
+                if (window == null || !window.IsHandleCreated) return null;
+                Assert.Empty(Application.OpenForms);
+                var iconClick = typeof(CyvevoUploader).GetMethod("notifyIcon_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                window.Invoke(new Action(() => iconClick.Invoke(window, new object[] { null, null })));
+                return window;
+            }, shown => Assert.True((bool)shown.Invoke(new Func<bool>(() => shown.Visible && shown.ShowInTaskbar))));
+        }
+
+        [Fact]
+        public void ChosenDatabaseMovesTheAdaptersAndIsKeptForTheNextStart()
+        {
+            AdapterBase.CheckAdapterFolders(false);
+            string first = TestDatabase.CreateAquaflex(), second = TestDatabase.CreateAquaflex();
+            ProgramSettings["AquaflexDatabaseFile"] = first;
+            ProgramSettings.Save();
+
+            RunWindow(() => Application.Run(new CyvevoUploader()), window =>
+            {
+                Assert.Equal(first, ((AdapterBase)window.Adapters[0]).DatabaseFilePath);
+                window.Invoke(new Action(() => window.ChooseDatabase(second)));
+                Assert.True(window.Adapters.All(a => ((AdapterBase)a).DatabaseFilePath == second));
+            });
+
+            ProgramSettings.Reload();
+            Assert.Equal(second, ProgramSettings["AquaflexDatabaseFile"]);
+            RunWindow(() => Application.Run(new CyvevoUploader()), window =>
+                Assert.Equal(second, ((AdapterBase)window.Adapters[0]).DatabaseFilePath));
+        }
+
+        [Fact]
+        public void UpdateOfferedAtStartIsDownloadedIntoTheUpdatesFolder()
+        {
+            UploaderSettings.CheckFolders();
+            var versionFolder = Path.Combine(_services.DataFolder, "updates", CyvevoUploader.UpdateApplicationName, "12");
+            Directory.CreateDirectory(versionFolder);
+            File.WriteAllText(Path.Combine(versionFolder, "UploaderSetup.exe"), "installer 12");
+            var installer = Path.Combine(UploaderSettings.UpdatesFolder, "UploaderSetup.exe");
+            File.Delete(installer);
+
+            try
+            {
+                RunWindow(() => Application.Run(new CyvevoUploader()), window =>
+                {
+                    // The question, then the message saying where the installer landed
+                    var question = WaitFor(() => Application.OpenForms.OfType<Form>().FirstOrDefault(f => f != window));
+                    window.Invoke(new Action(() => question.Controls.OfType<Button>().First(b => b.Text.Contains("Yes")).PerformClick()));
+                    var saved = WaitFor(() => Application.OpenForms.OfType<Form>().FirstOrDefault(f => f != window && f != question));
+                    Assert.Equal("installer 12", File.ReadAllText(installer));
+                    window.Invoke(new Action(() => saved.Controls.OfType<Button>().First().PerformClick()));
+                });
+            }
+            finally
+            {
+                Directory.Delete(versionFolder, true);
+            }
+        }
+    }
+}
