@@ -38,6 +38,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
         private Button uploadNowButton;
         private Button stopButton;
         private Button settingsButton;
+        private Button sensorsButton;
         private Timer uploadTimer;
         private NotifyIcon notifyIcon;
 
@@ -230,6 +231,17 @@ namespace Velsavel.Products.Cyvevo.Uploader
             }
         }
 
+        private void sensorsButton_Click(object sender, EventArgs e)
+        {
+            if (SelectedAdapter is IAquaflexAdapter)
+            {
+                using (var sensorsForm = new AquaflexDBSettingsForm((IAquaflexAdapter)SelectedAdapter))
+                {
+                    sensorsForm.ShowDialog(this);
+                }
+            }
+        }
+
         private void uploadTimer_Tick(object sender, EventArgs e)
         {
             StartDueUploads();
@@ -298,6 +310,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
             this.uploadNowButton = new Button();
             this.stopButton = new Button();
             this.settingsButton = new Button();
+            this.sensorsButton = new Button();
             this.uploadTimer = new Timer(this.components);
             this.notifyIcon = new NotifyIcon(this.components);
             this.buttonPanel.SuspendLayout();
@@ -359,6 +372,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
             this.buttonPanel.Controls.Add(this.uploadNowButton);
             this.buttonPanel.Controls.Add(this.stopButton);
             this.buttonPanel.Controls.Add(this.settingsButton);
+            this.buttonPanel.Controls.Add(this.sensorsButton);
             this.buttonPanel.Dock = DockStyle.Bottom;
             this.buttonPanel.Location = new Point(0, 251);
             this.buttonPanel.Name = "buttonPanel";
@@ -394,6 +408,16 @@ namespace Velsavel.Products.Cyvevo.Uploader
             this.settingsButton.Text = "Settings...";
             this.settingsButton.UseVisualStyleBackColor = true;
             this.settingsButton.Click += new EventHandler(this.settingsButton_Click);
+            // 
+            // sensorsButton
+            // 
+            this.sensorsButton.Location = new Point(265, 10);
+            this.sensorsButton.Name = "sensorsButton";
+            this.sensorsButton.Size = new Size(75, 23);
+            this.sensorsButton.TabIndex = 3;
+            this.sensorsButton.Text = "Sensors...";
+            this.sensorsButton.UseVisualStyleBackColor = true;
+            this.sensorsButton.Click += new EventHandler(this.sensorsButton_Click);
             // 
             // uploadTimer
             // 

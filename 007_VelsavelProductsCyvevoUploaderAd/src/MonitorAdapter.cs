@@ -343,7 +343,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                         var battvolt = 0d;
                         // Volts are converted to millivolts only when parsing succeeds. Otherwise
                         // the value stays 0.
-                        if (double.TryParse(asha.BatteryVoltage, out battvolt)) battvolt *= 100;
+                        if (double.TryParse(asha.BatteryVoltage, out battvolt)) battvolt *= 1000;
 
                         // Generate post
                         var networkCodeToUse = asha.NetworkCode > 0 ? asha.NetworkCode.ToString() : networkCode;

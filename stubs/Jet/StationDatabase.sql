@@ -1,4 +1,4 @@
--- Schema of the Station Database, the Jet (Access) file that the Cyvevo Manager program keeps
+-- Schema of the Station Database, the Jet (Access) file that the station manager program keeps
 -- ("Station Database.mdb", beside its primary.sbd and secondary.sbd route files), for the Jet
 -- stand-in (JetOleDb.cs): a SQLite file made from this stands in for the .mdb file. The declared
 -- types are the Jet types and choose the type a value comes back as (see AquaflexDatabase.sql),

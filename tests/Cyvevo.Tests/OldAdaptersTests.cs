@@ -99,7 +99,7 @@ namespace Cyvevo.Tests
             var received = _services.Received("aghub").Where(l => l.StartsWith("old-grower ")).ToArray();
             Assert.Contains(received, l => l.StartsWith("old-grower SoilTapeEvents") && l.Contains("DeviceID=1701") && l.Contains("MoistureValue1=31.5") && l.Contains("Temperature=12.25"));
             Assert.Equal(new[] { "Accumulated=2", "Accumulated=2.25" }, received.Where(l => l.Contains("SerialNumber=1802"))
-                .Select(l => Regex.Match(l, @"Accumulated=\S+").Value));
+                .SelectMany(l => Regex.Matches(l, @"Accumulated=[\d.]+").Cast<Match>().Select(m => m.Value)));
             Assert.Contains(received, l => l.Contains("WaterMetricsEvents") && l.Contains("SerialNumber=1908") && l.Contains("WaterLevel=101.5"));
             Assert.Contains(received, l => l.StartsWith("old-grower WeatherStationEvents") && l.Contains("DeviceID=2010") && l.Contains("AirTemperature=18.5"));
 
