@@ -74,7 +74,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
         /// </summary>
         private static IEnumerable<IAdapter> CreateAdapters()
         {
-            return new List<IAdapter>() { new AghubAdapter(), new FtpAdapter() };
+            return new List<IAdapter>() { new AghubAdapter(), new FtpAdapter(), new MonitorAdapter() };
         }
 
         public List<IAdapter> Adapters { get { return _adapters; } }
