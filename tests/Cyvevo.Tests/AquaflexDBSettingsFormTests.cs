@@ -77,7 +77,7 @@ namespace Cyvevo.Tests
                 var timer = new Timer { Interval = 200 };
                 timer.Tick += (s, e) =>
                 {
-                    var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
+                    var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.OfType<ComboBox>().Any(c => c.Text == _name + DateTime.Now.ToString(" dd-MM-yy")));
                     if (dialog == null)
                         return;
                     timer.Stop();

@@ -60,8 +60,15 @@ namespace Cyvevo.Tests
         {
             for (int i = 0; i < 300; i++)
             {
-                var value = found();
-                if (value != null) return value;
+                try
+                {
+                    var value = found();
+                    if (value != null) return value;
+                }
+                catch (InvalidOperationException)
+                {
+                    // OpenForms changed while it was read from this thread
+                }
                 Thread.Sleep(100);
             }
             throw new TimeoutException();
@@ -132,9 +139,9 @@ namespace Cyvevo.Tests
                 RunWindow(() => Application.Run(new CyvevoUploader()), window =>
                 {
                     // The question, then the message saying where the installer landed
-                    var question = WaitFor(() => Application.OpenForms.OfType<Form>().FirstOrDefault(f => f != window));
+                    var question = WaitFor(() => Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Controls.OfType<Button>().Any(b => b.Text.Contains("Yes"))));
                     window.Invoke(new Action(() => question.Controls.OfType<Button>().First(b => b.Text.Contains("Yes")).PerformClick()));
-                    var saved = WaitFor(() => Application.OpenForms.OfType<Form>().FirstOrDefault(f => f != window && f != question));
+                    var saved = WaitFor(() => Application.OpenForms.OfType<Form>().FirstOrDefault(f => f != window && f != question && f.Controls.OfType<Button>().Any()));
                     Assert.Equal("installer 12", File.ReadAllText(installer));
                     window.Invoke(new Action(() => saved.Controls.OfType<Button>().First().PerformClick()));
                 });
