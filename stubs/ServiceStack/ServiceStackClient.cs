@@ -83,7 +83,7 @@ namespace ServiceStack
             var route = routes[0];
             var path = route.Route.Path;
             foreach (var name in route.Variables)
-                path = path.Replace("{" + name + "}", Uri.EscapeDataString(Convert.ToString(values[name])));
+                path = path.Replace("{" + name + "}", Uri.EscapeDataString(Convert.ToString(values[name], System.Globalization.CultureInfo.InvariantCulture)));
 
             var query = properties
                 .Where(p => !route.Variables.Contains(p.Name, StringComparer.OrdinalIgnoreCase) && values[p.Name] != null)
