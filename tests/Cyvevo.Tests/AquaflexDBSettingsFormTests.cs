@@ -23,6 +23,7 @@ namespace Cyvevo.Tests
 
         public AquaflexDBSettingsFormTests()
         {
+            AdapterBase.CheckAdapterFolders(false);
             AquaflexDatabaseExtensions.SetAquaflexDatabaseFile(_db);
         }
 

@@ -81,7 +81,8 @@ namespace Cyvevo.Tests
 
         public FtpAdapterTests()
         {
-            // As the main window does before it makes its adapters
+            // As the program's start and the main window do before the adapters are made
+            AdapterBase.CheckAdapterFolders(false);
             AquaflexDatabaseExtensions.SetAquaflexDatabaseFile(_db);
         }
 

@@ -127,6 +127,7 @@ namespace Cyvevo.Tests
         [Fact]
         public void UpdateOfferedAtStartIsDownloadedIntoTheUpdatesFolder()
         {
+            AdapterBase.CheckAdapterFolders(false);
             UploaderSettings.CheckFolders();
             var versionFolder = Path.Combine(_services.DataFolder, "updates", CyvevoUploader.UpdateApplicationName, "12");
             Directory.CreateDirectory(versionFolder);
