@@ -46,12 +46,12 @@ namespace Velsavel.Products.Cyvevo.Uploader
         {
             InitializeComponent();
 
+            // Settings of the adapters before uploader V11 become configurations of the current ones
+            OldLibHelpers.CopyConfigs();
+
             // The database chosen last time; set before the adapters load their configuration
             AquaflexDatabaseExtensions.SetAquaflexDatabaseFile(Properties.Settings.Default.AquaflexDatabaseFile);
             databaseTextBox.Text = AquaflexDatabaseExtensions.AquaflexDatabaseFile;
-
-            // Settings of the adapters before uploader V11 become configurations of the current ones
-            OldLibHelpers.CopyConfigs();
             foreach (var adapter in CreateAdapters())
             {
                 adapter.OnUploadStarting += Adapter_OnUploadStarting;

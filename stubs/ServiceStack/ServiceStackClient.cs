@@ -64,7 +64,7 @@ namespace ServiceStack
         /// Picks the route whose variables are all set on the request (most variables first) and
         /// fills it in.
         /// </summary>
-        public static string ToRelativeUrl(object request, string verb)
+        private static string ToRelativeUrl(object request, string verb)
         {
             var type = request.GetType();
             var properties = type.GetProperties(BindingFlags.Public | BindingFlags.Instance)

@@ -1,12 +1,10 @@
 // Stand-in for the AgHub SOAP services the AgHub adapters upload to (the EnvironmentLogging service:
-// SoilTapeEvents, WeatherStationEvents, GetSampleInterval; the WaterLogging service:
-// WaterMetricsEvents, LogEvents), under /aghub/. It asks for Basic credentials, and refuses them
-// (401) when <data>/aghub/accounts holds the user ("user:password" lines) with another password.
+// SoilTapeEvents, WeatherStationEvents; the WaterLogging service: WaterMetricsEvents), under /aghub/.
+// It asks for Basic credentials, and refuses them (401) when <data>/aghub/accounts holds the user
+// ("user:password" lines) with another password.
 // It records each request with the user name the client sent and the events it holds in
 // received/aghub.log ("<user> <operation> [<field>=<value> ...] [...]"), and answers the
 // operation's response envelope.
-// GetSampleInterval answers the farm's interval in minutes from <data>/aghub/<FarmCode>.interval,
-// else the default it keeps (DefaultSampleInterval).
 using System;
 using System.IO;
 using System.Linq;
@@ -21,8 +19,6 @@ namespace CyvevoServices
     /// </summary>
     public class AghubService : IService
     {
-        const int DefaultSampleInterval = 15;
-
         static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
 
         public string Prefix { get { return "/aghub"; } }
@@ -50,18 +46,10 @@ namespace CyvevoServices
                 case "SoilTapeEvents":
                 case "WeatherStationEvents":
                 case "WaterMetricsEvents":
-                case "LogEvents":
                     var events = operation.Element(ns + "Events");
                     Program.Record("aghub", user + " " + operation.Name.LocalName + string.Concat(
                         (events == null ? Enumerable.Empty<XElement>() : events.Elements()).Select(e =>
                             " [" + string.Join(" ", e.Elements().Select(field => field.Name.LocalName + "=" + field.Value)) + "]")));
-                    break;
-                case "GetSampleInterval":
-                    string farmCode = (string)operation.Element(ns + "FarmCode") ?? "";
-                    string file = Path.Combine(Program.DataFolder, "aghub", farmCode + ".interval");
-                    int interval = File.Exists(file) ? int.Parse(File.ReadAllText(file).Trim()) : DefaultSampleInterval;
-                    Program.Record("aghub", user + " GetSampleInterval FarmCode=" + farmCode + " -> " + interval);
-                    result.Add(new XElement(ns + "GetSampleIntervalResult", interval));
                     break;
                 default:
                     Program.Answer(context, 500, "text/plain", "Unknown operation " + operation.Name);

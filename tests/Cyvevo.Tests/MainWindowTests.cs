@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -23,7 +24,7 @@ namespace Cyvevo.Tests
         /// <summary>
         /// The program's own settings, where it keeps the chosen database
         /// </summary>
-        private static readonly System.Configuration.ApplicationSettingsBase ProgramSettings = (System.Configuration.ApplicationSettingsBase)typeof(CyvevoUploader).Assembly
+        internal static readonly System.Configuration.ApplicationSettingsBase ProgramSettings = (System.Configuration.ApplicationSettingsBase)typeof(CyvevoUploader).Assembly
             .GetType("Velsavel.Products.Cyvevo.Uploader.Properties.Settings").GetProperty("Default").GetValue(null);
 
         public MainWindowTests(ServicesFixture services)
@@ -34,7 +35,7 @@ namespace Cyvevo.Tests
         /// <summary>
         /// Runs start on a UI thread, waits for the main window, hands it to drive, then closes it
         /// </summary>
-        private static void RunWindow(ThreadStart start, Action<CyvevoUploader> drive)
+        internal static void RunWindow(ThreadStart start, Action<CyvevoUploader> drive)
         {
             RunWindow(start, () => Application.OpenForms.OfType<CyvevoUploader>().FirstOrDefault(), drive);
         }
@@ -122,6 +123,70 @@ namespace Cyvevo.Tests
             Assert.Equal(second, ProgramSettings["AquaflexDatabaseFile"]);
             RunWindow(() => Application.Run(new CyvevoUploader()), window =>
                 Assert.Equal(second, ((AdapterBase)window.Adapters[0]).DatabaseFilePath));
+        }
+
+        [Fact]
+        public void SettingsDialogSavesTheChangedValuesAndCancelLeavesThem()
+        {
+            AdapterBase.CheckAdapterFolders(false);
+            string db = TestDatabase.CreateAquaflex();
+            ProgramSettings["AquaflexDatabaseFile"] = db;
+            ProgramSettings.Save();
+
+            RunWindow(() => Application.Run(new CyvevoUploader()), window =>
+            {
+                var adapter = (AdapterBase)window.Adapters[0];
+                // Settings... for the selected adapter; the new values, then Save or Cancel
+                void Edit(string button, string user, int period)
+                {
+                    window.Invoke(new Action(() => ((ListView)window.Controls.Find("adaptersListView", true).Single()).Items[0].Selected = true));
+                    window.BeginInvoke(new Action(() => ((Button)window.Controls.Find("settingsButton", true).Single()).PerformClick()));
+                    var form = WaitFor(() => Application.OpenForms.OfType<AdapterSettingsForm>().FirstOrDefault());
+                    form.Invoke(new Action(() =>
+                    {
+                        ((NumericUpDown)form.Controls.Find("periodNumericUpDown", true).Single()).Value = period;
+                        ((DataGridView)form.Controls.Find("settingsGridView", true).Single()).Rows.Cast<DataGridViewRow>()
+                            .Single(r => (string)r.Cells[0].Value == "AgHubUserName").Cells[1].Value = user;
+                        ((Button)form.Controls.Find(button, true).Single()).PerformClick();
+                    }));
+                    WaitFor(() => Application.OpenForms.OfType<AdapterSettingsForm>().Any() ? null : form);
+                }
+
+                Edit("saveButton", "grower", 30);
+                var saved = AdapterConfig.Load(adapter.Name, db);
+                Assert.Equal((30, "grower"), (adapter.UploadFrequency, adapter.GetSettingValue("AgHubUserName")));
+                Assert.Equal((30, "grower"), (saved.UploadPeriodMinutes, saved.GetSettingValue("AgHubUserName")));
+                Edit("cancelButton", "other", 45);
+                Assert.Equal((30, "grower"), (adapter.UploadFrequency, adapter.GetSettingValue("AgHubUserName")));
+            });
+        }
+
+        [Fact]
+        public void TimerStartsOnlyTheAdaptersWhoseUploadPeriodHasPassed()
+        {
+            AdapterBase.CheckAdapterFolders(false);
+            ProgramSettings["AquaflexDatabaseFile"] = TestDatabase.CreateAquaflex();
+            ProgramSettings.Save();
+
+            RunWindow(() => Application.Run(new CyvevoUploader()), window =>
+            {
+                var adapters = window.Adapters.Cast<AdapterBase>().ToList();
+                var started = new ConcurrentQueue<object>();
+                var done = new ManualResetEventSlim();
+                foreach (var adapter in adapters)
+                {
+                    adapter.UploadFrequency = 60;
+                    adapter.OnUploadStarting += sender => started.Enqueue(sender);
+                }
+                adapters[0].LastUploadTime = DateTime.Now.AddMinutes(-61);
+                adapters[1].LastUploadTime = DateTime.Now.AddMinutes(-59);
+                adapters[2].LastUploadTime = DateTime.Now;
+                adapters[0].OnUploadComplete += sender => done.Set();
+
+                window.Invoke(new Action(window.StartDueUploads));
+                Assert.True(done.Wait(30000));
+                Assert.Equal(new object[] { adapters[0] }, started);
+            });
         }
 
         [Fact]

@@ -1,9 +1,12 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Velsavel.Data.Types;
 using Velsavel.Products.Cyvevo.Uploader;
+using Velsavel.Products.Cyvevo.Uploader.Adapters;
 using Velsavel.Products.Cyvevo.Uploader.Common;
+using Velsavel.Windows.Aquaflex;
 using Xunit;
 using OldAghub = Velsavel.Cyvevo.Uploader.Adapters.AghubAdapter;
 using OldFtp = Velsavel.Cyvevo.Uploader.Adapters.FtpAdapter;
@@ -60,6 +63,37 @@ namespace Cyvevo.Tests
 
             Assert.Equal("kept", File.ReadAllText(Path.Combine(configs, "KeptAdapterfarmPreferences.bin")));
             Assert.Equal(3, Directory.GetFiles(configs).Length);
+        }
+
+        [Fact]
+        public void WindowMigratesBeforeItSetsTheRememberedDatabase()
+        {
+            UseOldLib("other.aqd");
+            UploaderSettings.InstallPath = Directory.CreateDirectory(UploaderSettings.AppInstallPath).FullName;
+            AdapterBase.CheckAdapterFolders(false);
+
+            // The database remembered from the last start has its own configuration
+            string remembered = TestDatabase.CreateAquaflex();
+            AquaflexDatabaseExtensions.SetAquaflexDatabaseFile(remembered);
+            using (var current = new AghubAdapter())
+            {
+                current.Sensors.Add(new AdapterSensorProfile { Uid = "7011", Name = "Current", SensorId = 701 });
+                current.SaveConfiguration();
+            }
+            AquaflexDatabaseExtensions.SetAquaflexDatabaseFile("");
+            MainWindowTests.ProgramSettings["AquaflexDatabaseFile"] = remembered;
+            MainWindowTests.ProgramSettings.Save();
+
+            var old = new OldAghub();
+            old.SensorList.Add(new AquaflexSensor { Name = "Old", SensorId = 701, LocationId = 1, SensorType = 1 });
+            old.SaveConfiguration();
+
+            MainWindowTests.RunWindow(() => Application.Run(new CyvevoUploader()), window =>
+                Assert.Equal(remembered, ((AdapterBase)window.Adapters[0]).DatabaseFilePath));
+
+            var migrated = (AdapterConfig)AdapterConfig.Load(Path.Combine(AdapterBase.AdapterConfigurationFolder, "AgHubAdapterotherPreferences.bin"));
+            Assert.Equal("Old", migrated.Sensors.Single().Name);
+            Assert.NotEqual(remembered, migrated.DatabaseFilePath);
         }
     }
 }

@@ -1,9 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -121,25 +118,17 @@ namespace Cyvevo.Tests
             TestDatabase.AddAquaflexData(db, flow, 30, t, 2000);
             TestDatabase.AddAquaflexData(db, flow, 30, t.AddMinutes(15), 3000);
             TestDatabase.AddAquaflexData(db, moisture, 31, t, 35.5, 0, 14.25);
-            string dir = UseOldLib(db), served = Directory.CreateDirectory(Path.Combine(dir, "ftp", "in")).Parent.FullName;
+            string dir = UseOldLib(db);
 
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            var server = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p " + port + " -w -u farmer -P pass -d \"" + served + "\"") { UseShellExecute = false, RedirectStandardError = true });
-            server.BeginErrorReadLine();
-            try
+            using (var server = new FtpServer())
             {
-                for (int i = 0; !Connects(port); i++)
-                    Assert.True(i < 100, "pyftpdlib did not start");
-
+                Directory.CreateDirectory(Path.Combine(server.Folder, "in"));
                 var adapter = new OldFtp("Test Adapter");
                 Set(adapter, "Site name", "Farm");
-                Set(adapter, "FTP URL", "ftp://127.0.0.1:" + port + "/");
+                Set(adapter, "FTP URL", "ftp://127.0.0.1:" + server.Port + "/");
                 Set(adapter, "FTP Folder", "missing");
-                Set(adapter, "Login name", "farmer");
-                Set(adapter, "Login password", "pass");
+                Set(adapter, "Login name", "tester");
+                Set(adapter, "Login password", "secret");
                 adapter.SensorList.Add(new AquaflexSensor { SensorId = 30, LocationId = flow, SensorType = 11, Name = "Flow, main", UploadEnabled = true });
                 adapter.SensorList.Add(new AquaflexSensor { SensorId = 31, LocationId = moisture, SensorType = 29, Name = "Soil", UploadEnabled = true });
 
@@ -150,7 +139,7 @@ namespace Cyvevo.Tests
 
                 Set(adapter, "FTP Folder", "in");
                 Upload(adapter);
-                var files = Directory.GetFiles(Path.Combine(served, "in")).OrderBy(f => f).Select(File.ReadAllLines).ToArray();
+                var files = Directory.GetFiles(Path.Combine(server.Folder, "in")).OrderBy(f => f).Select(File.ReadAllLines).ToArray();
                 Assert.Equal(new[] { "Site=Farm,Location=3011,Name=Flow. main,Version=11", "Time/Date,Volume[3011]",
                     t.ToString("dd/MM/yyyy hh:mm tt") + ",2000", t.AddMinutes(15).ToString("dd/MM/yyyy hh:mm tt") + ",3000" }, files[0]);
                 Assert.Equal(new[] { "Site=Farm,Location=3129,Name=Soil,Version=11", "Time/Date,Aquaflex_Moisture[31],Aquaflex_Temp[31]",
@@ -162,25 +151,6 @@ namespace Cyvevo.Tests
                 Assert.Equal(5, kept.SensorList[0].AccumulatedTotal);
                 Assert.Equal("in", kept.GetConfiguration().Single(s => s.SettingName == "FTP Folder").SettingValue);
                 Assert.Contains("Server response: 226", Log(dir, "Test Adapter"));
-            }
-            finally
-            {
-                server.Kill();
-                server.WaitForExit();
-            }
-        }
-
-        private static bool Connects(int port)
-        {
-            try
-            {
-                using (new TcpClient("127.0.0.1", port))
-                    return true;
-            }
-            catch (SocketException)
-            {
-                Thread.Sleep(100);
-                return false;
             }
         }
     }

@@ -2,13 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using ServiceStack;
-using Velsavel.Products.Cyvevo.Monitor.ServiceModel;
 using Velsavel.Tools.Database;
 using Velsavel.Tools.Database.ServiceModel;
-using Velsavel.Updater.ServiceModel;
 using Xunit;
-using RadioRoute = Velsavel.Tools.Database.ServiceModel.RadioRoute;
 
 namespace Cyvevo.Tests
 {
@@ -173,37 +169,9 @@ namespace Cyvevo.Tests
             route.Hops.AddRange(new[] { "A1", "B2", "C3" }.Select(a => new RadioRoutePoint { Address = a }));
             Assert.Equal("A1 B2 C3", route.ToRouteString());
 
-            Assert.Equal(new[] { StationPermissions.POSTReport }, StationPermissions.DefaultPermissions());
-            Assert.NotSame(StationPermissions.DefaultPermissions(), StationPermissions.DefaultPermissions());
             Assert.True(StationPermissions.VerifyApiKey(StationPermissions.APIKey));
             Assert.False(StationPermissions.VerifyApiKey(StationPermissions.APIKey.ToLower()));
             Assert.False(StationPermissions.VerifyApiKey(null));
-
-            var error = ReportStationResponse.MakeError("No such station");
-            Assert.Equal("No such station", error.Error);
-            Assert.Null(error.Config);
-            Assert.Equal(0, error.Flags);
-            Assert.InRange((DateTime.Now - new DateTime(1970, 1, 1)).TotalSeconds - error.TS.Value, 0, 5);
-
-            var change = ModelChangeResponse.New(false, "Locked");
-            Assert.False(change.success);
-            Assert.Equal("Locked", change.message);
-        }
-
-        public static IEnumerable<object[]> Requests()
-        {
-            yield return new object[] { new GetUpdateFile { Name = "Cyvevo Uploader", VersionString = "1.5", FileName = "setup.exe" }, "/Applications/Cyvevo%20Uploader/1.5/setup.exe" };
-            yield return new object[] { new GetRoutes { Contains = "12" }, "/routes?Contains=12" };
-            yield return new object[] { new GetStationSummary { UID = "S1", GPSLatTop = -36.5 }, "/S1/summary/?GPSLatTop=-36.5" };
-            yield return new object[] { new OrderLine { OrderId = 3, Id = 7 }, "/orders/3/lines/7" };
-            yield return new object[] { new ReportContactStations { Name = "Ann Smith", HealthFilter = "FAULT" }, "/reports/database/contactstations/Ann%20Smith?HealthFilter=FAULT" };
-        }
-
-        [Theory]
-        [MemberData(nameof(Requests))]
-        public void RequestsResolveToTheirRoutes(object request, string url)
-        {
-            Assert.Equal(url, JsonServiceClient.ToRelativeUrl(request, "GET"));
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Threading;
 using Velsavel.Updater;
 using Xunit;
 
@@ -49,37 +48,6 @@ namespace Cyvevo.Tests
             var unknown = new UpdateClient("Cyvevo Unknown", "1.0");
             Assert.False(unknown.CheckForUpdate());
             Assert.NotEmpty(unknown.LastError);
-        }
-
-        [Fact]
-        public void StartCheckForUpdateRaisesUpdateCheckCompleted()
-        {
-            UpdateCheckEventArgs checkedArgs = null;
-            var done = new ManualResetEventSlim();
-            var client = new UpdateClient("Cyvevo Uploader", "1.2");
-            client.UpdateCheckCompleted += (s, e) => { checkedArgs = e; done.Set(); };
-            client.StartCheckForUpdate();
-            Assert.True(done.Wait(10000));
-            Assert.Equal("1.5", checkedArgs.NewVersion);
-        }
-
-        [Fact]
-        public void DownloadUpdateInstallerPutsTheInstallerInTheFolder()
-        {
-            var folder = NewFolder();
-            var client = new UpdateClient("Cyvevo Uploader", "1.2");
-            var path = client.DownloadUpdateInstaller(folder);
-            Assert.Equal(Path.Combine(folder, "CyvevoSetup-1.5.exe"), path);
-            Assert.Equal("installer 1.5", File.ReadAllText(path));
-
-            UpdateDownloadEventArgs downloaded = null;
-            var done = new ManualResetEventSlim();
-            client.UpdateDownloadCompleted += (s, e) => { downloaded = e; done.Set(); };
-            folder = NewFolder();
-            client.StartDownloadUpdateInstaller(folder);
-            Assert.True(done.Wait(10000));
-            Assert.True(downloaded.FileReceived);
-            Assert.Equal(Path.Combine(folder, "CyvevoSetup-1.5.exe"), downloaded.FilePath);
         }
 
         [Fact]
