@@ -149,7 +149,8 @@ namespace Cyvevo.Tests
                             .Single(r => (string)r.Cells[0].Value == "AgHubUserName").Cells[1].Value = user;
                         ((Button)form.Controls.Find(button, true).Single()).PerformClick();
                     }));
-                    WaitFor(() => Application.OpenForms.OfType<AdapterSettingsForm>().Any() ? null : form);
+                    // ShowDialog has returned once the dialog's handle is gone; a Close before that ends only the dialog's loop
+                    WaitFor(() => form.IsHandleCreated ? null : form);
                 }
 
                 Edit("saveButton", "grower", 30);
@@ -210,6 +211,7 @@ namespace Cyvevo.Tests
                     var saved = WaitFor(() => Application.OpenForms.OfType<Form>().FirstOrDefault(f => f != window && f != question && f.Controls.OfType<Button>().Any()));
                     Assert.Equal("installer 12", File.ReadAllText(installer));
                     window.Invoke(new Action(() => saved.Controls.OfType<Button>().First().PerformClick()));
+                    WaitFor(() => question.IsHandleCreated || saved.IsHandleCreated ? null : saved);
                 });
             }
             finally

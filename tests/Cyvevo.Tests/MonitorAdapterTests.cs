@@ -31,6 +31,7 @@ namespace Cyvevo.Tests
         private readonly string _stationDb = TestDatabase.Create("StationDatabase.sql");
         private readonly string _aquaflexDb = TestDatabase.CreateAquaflex();
         private readonly MonitorAdapter _adapter;
+        private bool _logged;
 
         public MonitorAdapterTests(ServicesFixture services)
         {
@@ -72,6 +73,7 @@ namespace Cyvevo.Tests
 
         private string Log()
         {
+            _logged = true;
             _adapter.Dispose();
             return File.ReadAllText(Path.Combine(AdapterLogFile.AdapterLogFolder, _adapter.Name + DateTime.Now.ToString(" yy MM dd") + ".log"));
         }
@@ -86,7 +88,9 @@ namespace Cyvevo.Tests
 
         public void Dispose()
         {
-            _adapter.Dispose();
+            // Log() has disposed it already: a second Dispose may cancel a disposed token source
+            if (!_logged)
+                _adapter.Dispose();
         }
 
         [Fact]

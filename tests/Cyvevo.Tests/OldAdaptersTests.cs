@@ -42,7 +42,8 @@ namespace Cyvevo.Tests
         {
             var done = new ManualResetEventSlim();
             adapter.OnUploadComplete += sender => done.Set();
-            Assert.True(adapter.StartSendData());
+            // The pass before raises OnUploadComplete just before its task ends: until then a start is refused
+            Assert.True(SpinWait.SpinUntil(adapter.StartSendData, 10000));
             Assert.True(done.Wait(60000));
         }
 
