@@ -3,7 +3,9 @@ using System.Text;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
+using System.Security.Cryptography;
 using System.Net;
 using System.Threading.Tasks;
 using System.Threading;
@@ -206,9 +208,9 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
         }
 
         /// <summary>
-        /// Looks for a setting named "UploadIntervalMinutes" in _configList. When no setting has
-        /// that name, the getter falls back to the preferences value and the setter does nothing.
-        /// The getter uses int.Parse, so a matching setting whose value is not integer text throws.
+        /// Reads and writes the "Upload Period" setting of _configList. When no setting has that
+        /// name, the getter falls back to the preferences value and the setter does nothing. The
+        /// getter uses int.Parse, so a matching setting whose value is not integer text throws.
         /// </summary>
         public int UploadFrequency
         {
@@ -216,7 +218,7 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
             {
                 lock (_configList)
                 {
-                    var setting = _configList.Where(c => c.SettingName == "UploadIntervalMinutes").FirstOrDefault();
+                    var setting = _configList.Where(c => c.SettingName == "Upload Period").FirstOrDefault();
                     if (setting != null)
                          return int.Parse( setting.SettingValue.ToString() );
                 }
@@ -226,7 +228,7 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
             {
                 lock(_configList)
                 {
-                    var setting = _configList.Where(c => c.SettingName == "UploadIntervalMinutes").FirstOrDefault();
+                    var setting = _configList.Where(c => c.SettingName == "Upload Period").FirstOrDefault();
                     if (setting != null)
                         setting.SettingValue = value ;
                 }
@@ -332,9 +334,11 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
         /// <param name="oldPath"></param>
         void AquaflexDatabase_OnAquaflexDatabaseFilePathChange(string newPath, string oldPath)
         {
-            // Cancellation is only requested here; a running pass may still finish its current
-            // sensor while the preferences below are being swapped.
+            // A running pass is stopped and waited for, so it saves its progress with the old
+            // database's preferences before they are swapped below.
             StopSendData();
+            if (this.uploadTask != null)
+                Task.WaitAny(this.uploadTask);
 
             // The FTP connection details are captured before reloading, so they can be carried
             // over to the preferences of the new database file.
@@ -431,13 +435,17 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
         public bool StopSendData()
         {
             // Only signals cancellation and does not wait. The worker checks the token before each
-            // sensor and each row, so it stops at the next check.
+            // sensor and each row, so it stops at the next check. True when a running pass was
+            // told to stop.
             bool serverStopped = false;
 
             if (this.uploadTask != null
                 && !this.uploadTask.IsCompleted
                 && this._stopUploadThreadTokenSource != null)
+            {
                 this._stopUploadThreadTokenSource.Cancel();
+                serverStopped = true;
+            }
             return serverStopped;
         }
 
@@ -822,6 +830,10 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                                 break;
                         }
 
+                        // A stop during the rows above leaves a partial file: it is not sent, and
+                        // the catch below puts the sensor back, so the next pass sends all its rows.
+                        cancelToken.Token.ThrowIfCancellationRequested();
+
                         #region MAPPED CHECKS
                         String url = FTPAddress;
                         // A single trailing slash is dropped so the joins below do not produce
@@ -960,8 +972,8 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
 
         #region Preferences
         /// <summary>
-        /// Binary-serialized to the install folder. The whole object, FTP password included, is
-        /// written by Save.
+        /// Binary-serialized to the install folder by Save. The FTP password is written protected
+        /// for the current Windows user, never as plain text.
         /// </summary>
         [Serializable]
         internal class Preferences
@@ -975,6 +987,37 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
             public String FTPUser { get; set; }
             public String FTPPassword { get; set; }
             public String SiteName { get; set; }
+
+            /// <summary>
+            /// The FTP password as the file holds it. A file saved before the password was
+            /// protected has none, and holds the plain password in FTPPassword instead.
+            /// </summary>
+            [OptionalField]
+            byte[] _protectedFTPPassword;
+
+            [NonSerialized]
+            String _savedFTPPassword;
+
+            [OnSerializing]
+            void ProtectFTPPassword(StreamingContext context)
+            {
+                _protectedFTPPassword = String.IsNullOrEmpty(FTPPassword) ? null : ProtectedData.Protect(Encoding.UTF8.GetBytes(FTPPassword), null, DataProtectionScope.CurrentUser);
+                _savedFTPPassword = FTPPassword;
+                FTPPassword = null;
+            }
+
+            [OnSerialized]
+            void RestoreFTPPassword(StreamingContext context)
+            {
+                FTPPassword = _savedFTPPassword;
+            }
+
+            [OnDeserialized]
+            void UnprotectFTPPassword(StreamingContext context)
+            {
+                if (_protectedFTPPassword != null)
+                    FTPPassword = Encoding.UTF8.GetString(ProtectedData.Unprotect(_protectedFTPPassword, null, DataProtectionScope.CurrentUser));
+            }
 
             public AquaflexSensorList SensorList { get; set; }
 
@@ -1089,11 +1132,12 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                 {
                 }
 
-                // fall back to the pre-initialised preferences
-                return Preferences.CreateDefault(DatabaseFilePath, AdapterName);
+                // fall back to the pre-initialised preferences; a file that is there but could not
+                // be read is not saved over, so its credentials, sensors and progress are kept
+                return Preferences.CreateDefault(DatabaseFilePath, AdapterName, !File.Exists(fullPath));
             }
 
-            static Preferences CreateDefault(string DatabaseFilePath, string AdapterName)
+            static Preferences CreateDefault(string DatabaseFilePath, string AdapterName, bool save)
             {
                 // The default upload period is 240 minutes, which is 4 hours. The site name
                 // defaults to the machine name. The empty FTP fields make the worker log that
@@ -1111,7 +1155,8 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                     FTPPassword = String.Empty
                 };
 
-                prefs.Save();
+                if (save)
+                    prefs.Save();
                 return prefs;
             }
         }
@@ -1168,9 +1213,13 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
 
                     if (this.logFileName != newLogFileName)
                     {
-                        // The old listener is removed by name before the new one is added, so
-                        // lines are not written to yesterday's file as well.
+                        // The old listener is removed by name and closed before the new one is
+                        // added, so lines are not written to yesterday's file as well and its file
+                        // is let go.
+                        TraceListener oldListener = Trace.Listeners["FTPTraceListner"];
                         Trace.Listeners.Remove("FTPTraceListner");
+                        if (oldListener != null)
+                            oldListener.Close();
                         Trace.Listeners.Add(new TextWriterTraceListener(File.AppendText(newLogFileName), "FTPTraceListner"));
                         this.logFileName = newLogFileName;
                     }

@@ -130,6 +130,7 @@ namespace Cyvevo.Tests
                 Set(adapter, "FTP Folder", "missing");
                 Set(adapter, "Login name", "tester");
                 Set(adapter, "Login password", "secret");
+                adapter.UploadFrequency = 30;
                 adapter.SensorList.Add(new AquaflexSensor { SensorId = 30, LocationId = flow, SensorType = 11, Name = "Flow, main", UploadEnabled = true });
                 adapter.SensorList.Add(new AquaflexSensor { SensorId = 31, LocationId = moisture, SensorType = 29, Name = "Soil", UploadEnabled = true });
 
@@ -139,6 +140,14 @@ namespace Cyvevo.Tests
                 Assert.Contains("Error,", Log(dir, "Test Adapter"));
 
                 Set(adapter, "FTP Folder", "in");
+                // A stop while a sensor's rows are read sends no part of them, and the sensor keeps its place.
+                ActiveSensorChangedHandler stop = (sender, previous, next) => SpinWait.SpinUntil(adapter.StopSendData, 5000);
+                adapter.OnActiveSensorChanged += stop;
+                Upload(adapter);
+                adapter.OnActiveSensorChanged -= stop;
+                Assert.Empty(Directory.GetFiles(Path.Combine(server.Folder, "in")));
+                Assert.All(adapter.SensorList, s => Assert.Equal(DateTime.MinValue, s.LatestTimeStampUploaded));
+
                 Upload(adapter);
                 var files = Directory.GetFiles(Path.Combine(server.Folder, "in")).OrderBy(f => f).Select(File.ReadAllLines).ToArray();
                 Assert.Equal(new[] { "Site=Farm,Location=3011,Name=Flow. main,Version=11", "Time/Date,Volume[3011]",
@@ -151,7 +160,17 @@ namespace Cyvevo.Tests
                 Assert.Equal(new[] { t.AddMinutes(15), t }, kept.SensorList.Select(s => s.LatestTimeStampUploaded));
                 Assert.Equal(5, kept.SensorList[0].AccumulatedTotal);
                 Assert.Equal("in", kept.GetConfiguration().Single(s => s.SettingName == "FTP Folder").SettingValue);
+                Assert.Equal(30, kept.UploadFrequency);
+                // The password is kept, but not as plain text in the file.
+                Assert.Equal("secret", kept.GetConfiguration().Single(s => s.SettingName == "Login password").SettingValue);
+                Assert.DoesNotContain("secret", File.ReadAllText(Directory.GetFiles(dir, "TestAdapter*AdapterPreferences.bin").Single()));
                 Assert.Contains("Server response: 226", Log(dir, "Test Adapter"));
+
+                // A preferences file that can't be read is not saved over with the defaults.
+                string unreadable = Path.Combine(dir, "BrokenAdapter" + Path.GetFileNameWithoutExtension(db) + "AdapterPreferences.bin");
+                File.WriteAllText(unreadable, "not preferences");
+                Assert.Equal(240, new OldFtp("Broken Adapter").UploadFrequency);
+                Assert.Equal("not preferences", File.ReadAllText(unreadable));
             }
         }
     }
