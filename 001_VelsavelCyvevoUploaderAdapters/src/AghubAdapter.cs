@@ -211,7 +211,11 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                     string logFile = System.IO.Path.Combine(app_path, "logs\\Log AgHub" + DateTime.Now.ToString(" yy MM dd") + ".log");
                     if (logFileName != logFile)
                     {
+                        // The day's old listener is closed as it is removed, so its file is let go
+                        TraceListener oldListener = System.Diagnostics.Trace.Listeners["AgHubTraceListner"];
                         System.Diagnostics.Trace.Listeners.Remove("AgHubTraceListner");
+                        if (oldListener != null)
+                            oldListener.Close();
                         TextWriterTraceListener stwriter = new System.Diagnostics.TextWriterTraceListener(File.AppendText(logFile), "AgHubTraceListner");
                         System.Diagnostics.Trace.Listeners.Add(stwriter);
                         logFileName = logFile;
@@ -366,8 +370,11 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
         void AquaflexDatabase_OnAquaflexDatabaseFilePathChange(string newPath, string oldPath)
         {
             // aquaflex changed the database path.
-            // save current preferences using old path name and then read new preferences
+            // a running upload is stopped and waited for, so it saves its progress with the old
+            // preferences; save current preferences using old path name and then read new preferences
             StopSendData();
+            if (uploadTask != null)
+                Task.WaitAny(uploadTask);
             _preferences.Save();
             // Read the new preferences and settings
             _preferences = AgHubPreferences.LoadPreferences(Path.GetFileName(newPath));
@@ -612,10 +619,14 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                                         break;
                                     }
 
-                                    // Send all remaining records off to the server
-                                    client.SoilTapeEvents(soilTapeData.ToArray());
-                                    sensor.LatestTimeStampUploaded = soilTapeData.Last().LocalDate;
-                                    sensor.LastUploadTime = DateTime.Now;
+                                    // Send all remaining records off to the server, if the batches
+                                    // above left any
+                                    if (soilTapeData.Count > 0)
+                                    {
+                                        client.SoilTapeEvents(soilTapeData.ToArray());
+                                        sensor.LatestTimeStampUploaded = soilTapeData.Last().LocalDate;
+                                        sensor.LastUploadTime = DateTime.Now;
+                                    }
                                 }
                                 break;
                             case AquaflexDatabaseSensorType.WaterMeterDial:
@@ -674,7 +685,9 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                                         currentAccumulated = currentAccumulated + (data.SensorData / 1000.0);  // Its in kl
                                         event1.Accumulated = Convert.ToDecimal(currentAccumulated);
                                         // If its the first data point in the day, then the time difference will be huge
-                                        if ((data.DataTimestamp - lastDataPointTimestamp).TotalSeconds > 1800)
+                                        // A reading at the same time as the previous one has no gap
+                                        // to divide by: its flow is 0 too
+                                        if ((data.DataTimestamp - lastDataPointTimestamp).TotalSeconds > 1800 || data.DataTimestamp == lastDataPointTimestamp)
                                             event1.Flow = 0;
                                         else
                                             event1.Flow = Convert.ToDecimal(data.SensorData / (data.DataTimestamp - lastDataPointTimestamp).TotalSeconds);
@@ -757,10 +770,14 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                                         break;
                                     }
 
-                                    // Send all remaining records off to the server
-                                    client.WaterMetricsEvents(waterData.ToArray());
-                                    sensor.LatestTimeStampUploaded = waterData.Last().WhenEvent;
-                                    sensor.LastUploadTime = DateTime.Now;
+                                    // Send all remaining records off to the server, if the batches
+                                    // above left any
+                                    if (waterData.Count > 0)
+                                    {
+                                        client.WaterMetricsEvents(waterData.ToArray());
+                                        sensor.LatestTimeStampUploaded = waterData.Last().WhenEvent;
+                                        sensor.LastUploadTime = DateTime.Now;
+                                    }
                                 }
                                 break;
                             case AquaflexDatabaseSensorType.WeatherStationTempSingle:
@@ -809,10 +826,14 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                                         break;
                                     }
 
-                                    // Send all remaining records off to the server
-                                    client.WeatherStationEvents(weatherData.ToArray());
-                                    sensor.LatestTimeStampUploaded = weatherData.Last().LocalDate;
-                                    sensor.LastUploadTime = DateTime.Now;
+                                    // Send all remaining records off to the server, if the batches
+                                    // above left any
+                                    if (weatherData.Count > 0)
+                                    {
+                                        client.WeatherStationEvents(weatherData.ToArray());
+                                        sensor.LatestTimeStampUploaded = weatherData.Last().LocalDate;
+                                        sensor.LastUploadTime = DateTime.Now;
+                                    }
                                 }
                                 break;
                             default:

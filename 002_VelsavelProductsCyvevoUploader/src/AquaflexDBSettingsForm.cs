@@ -43,13 +43,17 @@ namespace Velsavel.Products.Cyvevo.Uploader
             {
                 vScrollPos = e.NewValue;
             }
+            else
+            {
+                hScrollPos = e.NewValue;
+            }
         }
 
         protected override void OnMove(EventArgs e)
         {
             base.OnMove(e);
-            // Scroll offsets are reapplied after a move so the list keeps its position; vScrollPos
-            // is updated by the panel's Scroll handler.
+            // Scroll offsets are reapplied after a move so the list keeps its position; both are
+            // updated by the panel's Scroll handler.
             configFlowLayoutPanel.VerticalScroll.Value = vScrollPos;
             configFlowLayoutPanel.HorizontalScroll.Value = hScrollPos;
         }
@@ -61,7 +65,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
                 this.Width = 970;
             }
 
-            base.OnResize(e);
+            base.OnResizeBegin(e);
             configFlowLayoutPanel.VerticalScroll.Value = vScrollPos;
             configFlowLayoutPanel.HorizontalScroll.Value = hScrollPos;
         }
@@ -71,7 +75,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
             {
                 this.Width = 970;
             }
-            base.OnResize(e);
+            base.OnResizeEnd(e);
         }
 
         private void UpdateConfigList()
@@ -154,8 +158,9 @@ namespace Velsavel.Products.Cyvevo.Uploader
                         uc = c as AquaflexSensorConfigControl;
                         if (uc.Sensor.UploadEnabled)
                         {
-                            // Commas become spaces so a name cannot split a CSV column.
-                            friendlyname = uc.Sensor.Name.Replace(",", " ").Replace(System.Environment.NewLine, "\"\r\n\"");
+                            // Commas and line breaks become spaces so a name cannot split a CSV
+                            // column or row.
+                            friendlyname = uc.Sensor.Name.Replace(",", " ").Replace(System.Environment.NewLine, " ");
                             // A sensor with a PortablePumpAnalogUid gets " (01-10)" after its Uid,
                             // e.g. "1234 (01-10),Paddock,...".
                             sb.AppendLine(uc.Sensor.Uid + ((string.IsNullOrEmpty(uc.Sensor.PortablePumpAnalogUid)) ? "" : " (01-10)") + "," + friendlyname + "," + uc.Sensor.Type + "," + uc.Sensor.TypeOfSensor);

@@ -34,10 +34,12 @@ namespace Velsavel.Products.Cyvevo.Uploader
             // Find out the path to the assembly
             string assemblyFile = Path.Combine("./");
 
-
-            // This matches a substring of the full display name, so any version of these libraries
-            // maps to one file. Paths are relative to the current directory.
-            if (args.Name.Contains("CyvevoUploaderLib"))
+            // The runtime asks with the full display name (name, version, culture, key): only the
+            // simple name is compared, so any version of these libraries maps to one file, and
+            // their satellite resource assemblies are not answered with the library itself.
+            // Paths are relative to the current directory.
+            string assemblyName = new AssemblyName(args.Name).Name;
+            if (assemblyName == "CyvevoUploaderLib")
             {
                 //  Possible Paths to search :
                 //  * .\(arg)\(assemblyname).dll
@@ -46,7 +48,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
                 return tt;
 
             }
-            if (args.Name.Contains("FtpAdapter"))
+            if (assemblyName == "FtpAdapter")
             {
                 //  Possible Paths to search :
                 //  * .\(arg)\(assemblyname).dll
@@ -55,7 +57,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
                 return tt;
 
             }
-            if( args.Name.Contains("AqHubAdapter")){
+            if( assemblyName == "AqHubAdapter"){
                 //  Possible Paths to search :
                 //  * .\(arg)\(assemblyname).dll
                 assemblyFile = Path.Combine("./", "oldLib", "AqHubAdapter.DLL");
@@ -63,7 +65,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
                 return tt;
             }
 
-            if (args.Name == "System.Data.SQLite")
+            if (assemblyName == "System.Data.SQLite")
             {
                 // Find out the path to the dlls                
                 assemblyFile = Path.Combine("./", "Native");

@@ -44,9 +44,9 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
 
             var rawSensorDataFolder = Path.Combine(AdapterDataFolder, "AghubSensorData");
             Directory.CreateDirectory(rawSensorDataFolder);
-            // The timestamp has one-second resolution, so two batches written for the same sensor
-            // within one second share a file name and the later one overwrites the earlier.
-            var fileName = Path.Combine(rawSensorDataFolder, sensorId + "_" + DateTime.Now.ToString("ddMMyyyyHHmmss") + ".csv");
+            // The timestamp goes down to the millisecond, so batches written for the same sensor
+            // one after another get files of their own.
+            var fileName = Path.Combine(rawSensorDataFolder, sensorId + "_" + DateTime.Now.ToString("ddMMyyyyHHmmssfff") + ".csv");
             var csvText = new List<string>();
             // EventId and BoreId are always written as empty columns.
             csvText.Add(string.Format("{0},{1},{2},{3},{4},{5},{6},{7}", "EventId", "EventWhen", "EventUTC", "BoreId", "SerialNumber", "VolumeCum", "FlowAv", "WaterLevel"));
@@ -64,7 +64,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
         {
             var rawSensorDataFolder = Path.Combine(AdapterDataFolder, "AghubSensorData");
             Directory.CreateDirectory(rawSensorDataFolder);
-            var fileName = Path.Combine(rawSensorDataFolder, sensorId + "_" + DateTime.Now.ToString("ddMMyyyyHHmmss") + ".csv");
+            var fileName = Path.Combine(rawSensorDataFolder, sensorId + "_" + DateTime.Now.ToString("ddMMyyyyHHmmssfff") + ".csv");
             var csvText = new List<string>();
             csvText.Add(string.Format("{0},{1},{2},{3},{4}", "EventId", "EventWhen", "SerialNumber", "MoisturePercent", "Temperature"));
             foreach (var data in dataList)
@@ -135,9 +135,9 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
             bool twoDigit = (base.Configuration.GetSettingValue("UseTwoDigitSensorTypeUid") as string).ToLower().Contains('t');
             
             var iMaxBulk = 10000;
-            // If parsing fails, TryParse sets iMaxBulk to 0, not 10000, and ListSensorRecords then
-            // receives 0 as its limit.
-            int.TryParse(maxBulk, out iMaxBulk);
+            // A setting that is empty or not a number leaves the 10000 fallback.
+            if (!int.TryParse(maxBulk, out iMaxBulk))
+                iMaxBulk = 10000;
             
             AquaflexDatabase db = new AquaflexDatabase(Configuration.DatabaseFilePath);
 
@@ -208,13 +208,16 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                                     e.AirTemperature = (float)data.Value;
                                     e.LocalDate = data.DataTimestamp;
                                     enviList.Add(e);
-                                    // Temperature batches are sent without the noUpload check and
-                                    // without a local CSV copy, unlike the other types.
+                                    // Temperature batches are sent without a local CSV copy,
+                                    // unlike the other types.
                                     if (enviList.Count >= iMaxBulk)
                                     {
-                                        service.WeatherStationEvents(enviList.ToArray());
-                                        sensor.LatestTimeStampUploaded = enviList.Last().LocalDate;
-                                        sensor.LastUploadTime = DateTime.Now;
+                                        if (noUpload == false)
+                                        {
+                                            service.WeatherStationEvents(enviList.ToArray());
+                                            sensor.LatestTimeStampUploaded = enviList.Last().LocalDate;
+                                            sensor.LastUploadTime = DateTime.Now;
+                                        }
                                         enviList.Clear();
                                     }
                                 }
@@ -270,10 +273,10 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                                     var secondsFromPreviousTimeStamp = (data.DataTimestamp - previousTimeStamp).TotalSeconds;
                                     // For the first record, the gap is measured from the last
                                     // uploaded timestamp. Within 1800 seconds, flow is the reading
-                                    // divided by the gap, e.g. 300 over 600 s gives 0.5. A gap of
-                                    // zero seconds divides by zero, and Convert.ToDecimal then
-                                    // throws.
-                                    if (secondsFromPreviousTimeStamp > 1800)
+                                    // divided by the gap, e.g. 300 over 600 s gives 0.5. A record
+                                    // at the same time as the previous one has no gap to divide
+                                    // by, and gets a flow of 0 too.
+                                    if (secondsFromPreviousTimeStamp > 1800 || secondsFromPreviousTimeStamp == 0)
                                     {
                                         waterService.Flow = new decimal(0);
                                     }

@@ -25,7 +25,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
         /// instead.
         /// </summary>
         [Description("Use to digits for the type in UID")]
-        [DefaultValue(1000)]
+        [DefaultValue(0)]
         public int TwoDigitSensorTypeUid
         {
             get;

@@ -202,10 +202,9 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                             var analogData =
                                 db.ListSensorRecords(analogStation, sensor.LatestTimeStampUploaded, DateTime.Now, maxUploadCountInt);
 
-                            // Only pump records whose DataDateStamp equals an analog record's
-                            // DataDateStamp are kept; pump readings with no analog match at the
-                            // same stamp are dropped from this run and never go into any split
-                            // file.
+                            // Pump records whose DataDateStamp equals an analog record's
+                            // DataDateStamp are split by its value; those with no analog match
+                            // are handled after this loop.
                             foreach (AnalogData analogItem in analogData)
                             {
                                 // Look through the data of the station we're processing
@@ -348,6 +347,20 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
 
                                     multiSensorList[stationName].Add(matchingPortablePumpData);
                                 }
+                            }
+
+                            // A pump reading with no analog record at its stamp but a later analog
+                            // record is sent as unassigned: the upload mark passes it, so it would
+                            // never be sent otherwise. Newer ones wait for their analog record.
+                            var unmatched = list.Where(item => analogData.Any(a => a.DataDateStamp > item.DataDateStamp) && !analogData.Any(a => a.DataDateStamp == item.DataDateStamp)).ToList();
+                            if (unmatched.Count > 0)
+                            {
+                                var stationName = sensor.Uid + "00";
+                                if (multiSensorList.ContainsKey(stationName))
+                                {
+                                    unmatched.AddRange(multiSensorList[stationName]);
+                                }
+                                multiSensorList[stationName] = unmatched.OrderBy(item => item.DataTimestamp).ToList();
                             }
                         }
                     }

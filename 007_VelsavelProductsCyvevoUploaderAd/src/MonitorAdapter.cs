@@ -322,10 +322,9 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                     try
                     {
                         Tools.Database.ServiceModel.RadioRoute routes = null;
-                        // The prefix match takes the first line starting with the radio ID. A
-                        // shorter ID can therefore match a line for a longer ID that starts the
-                        // same way, for example ID 12 matching a line that starts with 123.
-                        var rtLine = primaryroutelist.FirstOrDefault(q => q.StartsWith(asha.RadioID));
+                        // The route line is the first whose first column is the radio ID, so ID 12
+                        // does not take the line of ID 123.
+                        var rtLine = primaryroutelist.FirstOrDefault(q => q.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).FirstOrDefault() == asha.RadioID);
                         if (!string.IsNullOrWhiteSpace(rtLine))
                         {
                             var rtLineChunks = rtLine.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);

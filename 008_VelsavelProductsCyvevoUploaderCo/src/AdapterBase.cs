@@ -85,7 +85,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Common
                     //For V10 and PRIOR
                     var InstallPath = (string)Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\SOFTWARE\Dralanor Instruments\CyvevoUploader", "InstallPath", null);
 
-                    if (InstallPath != null)
+                    if (InstallPath != null && Directory.Exists(InstallPath))
                     {
                         //Copy all settings to folder if old install path exists
                         foreach (var oldconfigfile in Directory.EnumerateFiles(InstallPath, "*.bin"))
@@ -371,7 +371,13 @@ namespace Velsavel.Products.Cyvevo.Uploader.Common
         /// </summary>
         private void AquaflexDatabase_OnAquaflexDatabaseFilePathChange(string newPath, string oldPath)
         {
+            // A running upload is stopped and waited for, so it saves its progress to the
+            // configuration of its own database before the configuration is swapped
             StopSendData();
+            if (uploadTask != null)
+            {
+                Task.WaitAny(uploadTask);
+            }
 
             if (configuration != null && string.IsNullOrEmpty(newPath) == false)
             {
@@ -472,7 +478,15 @@ namespace Velsavel.Products.Cyvevo.Uploader.Common
                 if (uploadTask.Status != System.Threading.Tasks.TaskStatus.Canceled &&
                     uploadTask.Status != System.Threading.Tasks.TaskStatus.RanToCompletion)
                 {
-                    uploadTask.Wait();
+                    try
+                    {
+                        uploadTask.Wait();
+                    }
+                    catch (AggregateException ex)
+                    {
+                        // An upload that failed still lets the adapter be released below
+                        logFile.WriteLine("Error," + ex.InnerException);
+                    }
                     uploadTask.Dispose();
                     uploadTaskCancelSource.Dispose();
                 }

@@ -93,6 +93,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Common
                 GPSLat = profile.GPSLat,
                 GPSLong = profile.GPSLong,
                 Id = profile.Id,
+                SensorId = profile.Id,
                 LatestDataTimeStamp = profile.LatestDataTimeStamp,
                 Modified = profile.Modified,
                 ModifiedBy = profile.ModifiedBy,

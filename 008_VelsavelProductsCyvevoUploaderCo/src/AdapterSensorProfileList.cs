@@ -14,6 +14,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Common
         [NonSerialized()]
         private Thread hostThread;
         private int maxSize=-1;
+        [field: NonSerialized()]
         public event NotifyCollectionChangedEventHandler CollectionChanged;
 
         #region 主逻辑代码
@@ -217,9 +218,12 @@ namespace Velsavel.Products.Cyvevo.Uploader.Common
 
         public IEnumerator<AdapterSensorProfile> GetEnumerator()
         {
-            // Enumeration returns the inner list's enumerator with no lock, so a change from
-            // another thread during a foreach can make it throw.
-            return collection.GetEnumerator();
+            // Enumeration goes over a copy taken under the lock, so a change from another thread
+            // during a foreach does not make it throw.
+            lock (this.collection)
+            {
+                return collection.ToList().GetEnumerator();
+            }
         }
 
         public IList<AdapterSensorProfile> GetList()
@@ -231,7 +235,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Common
 
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
         {
-            return collection.GetEnumerator();
+            return GetEnumerator();
         }
 
         public int IndexOf(AdapterSensorProfile item)
@@ -307,13 +311,17 @@ namespace Velsavel.Products.Cyvevo.Uploader.Common
             {
                 lock (this.collection)
                 {
-                    // An out-of-range set is ignored, while the getter above lets the inner list
-                    // throw; a successful set raises no event.
+                    // An out-of-range set throws, as the getter above does; a set raises Replace.
                     if (this.collection.Count == 0 || this.collection.Count <= index)
                     {
-                        return;
+                        throw new ArgumentOutOfRangeException("index");
                     }
+                    AdapterSensorProfile oldItem = this.collection[index];
                     this.collection[index] = value;
+                    if (this.CollectionChanged != null)
+                    {
+                        this.CollectionChanged(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Replace, value, oldItem, index));
+                    }
                 }
             }
         }

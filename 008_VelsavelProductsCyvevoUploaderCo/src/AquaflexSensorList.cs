@@ -19,6 +19,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Common
         /// <summary>
         /// The method that handles collection chanaged events.
         /// </summary>
+        [NonSerialized]
         private NotifyCollectionChangedEventHandler onCollectionChanged;
 
         [NonSerialized]
@@ -352,7 +353,12 @@ namespace Velsavel.Products.Cyvevo.Uploader.Common
         /// </returns>
         public IEnumerator<AquaflexSensor> GetEnumerator()
         {
-            return this.collection.GetEnumerator();
+            // Enumeration goes over a copy taken under the lock, so a change from another thread
+            // during a foreach does not make it throw.
+            lock (this.collection)
+            {
+                return this.collection.ToList().GetEnumerator();
+            }
         }
 
         /// <summary>
@@ -372,7 +378,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Common
         /// </returns>
         IEnumerator IEnumerable.GetEnumerator()
         {
-            return this.collection.GetEnumerator();
+            return GetEnumerator();
         }
 
         /// <summary>
@@ -487,10 +493,15 @@ namespace Velsavel.Products.Cyvevo.Uploader.Common
                 {
                 if (this.collection.Count == 0 || this.collection.Count <= index)
                 {
-                    return;
+                    throw new ArgumentOutOfRangeException("index");
                 }
 
+                AquaflexSensor oldItem = this.collection[index];
                 this.collection[index] = value;
+                if (this.onCollectionChanged != null)
+                {
+                    this.onCollectionChanged(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Replace, value, oldItem, index));
+                }
                 }
             }
         }

@@ -14,7 +14,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Common
 
         public static long GetFileSize(string filePath)
         {
-            using (FileStream fs = File.Open(filePath, FileMode.Open))
+            using (FileStream fs = File.Open(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 long returnValue = fs.Length;
                 fs.Close();

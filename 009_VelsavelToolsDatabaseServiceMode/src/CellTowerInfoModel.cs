@@ -145,8 +145,8 @@ namespace Velsavel.Tools.Database.ServiceModel
                                     Latitude = lat,
                                     Longitude = lng,
                                     Type = "CellTowerInfo",
-                                    Is850Mhz = hasTelecom,
-                                    Is900Mhz = hasVodafone,
+                                    HasTelecom = hasTelecom,
+                                    HasVodafone = hasVodafone,
                                 };
 
                                 // Description stays null when the tower has neither operator.

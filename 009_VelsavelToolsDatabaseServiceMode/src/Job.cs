@@ -105,7 +105,7 @@ namespace Velsavel.Tools.Database.ServiceModel
                             result = "Install order for a " + Station.ProductCode;
                         else
                             if (JobType == "TRAIN" && Contact != null)
-                                result = "Service order for " + Contact.Name;
+                                result = "Training order for " + Contact.Name;
 
                 return result;
             }

@@ -18,7 +18,8 @@ namespace Velsavel.Tools.Database.ServiceModel
         public object Config { get; set; }
 
         /// <summary>
-        /// Builds an error reply with no Config, Flags 0 and TS set to now.
+        /// Builds an error reply with no Config, Flags 0 and TS set to now, in seconds since the
+        /// Unix epoch (UTC).
         /// </summary>
         public static ReportStationResponse MakeError(string message)
         {
@@ -26,7 +27,7 @@ namespace Velsavel.Tools.Database.ServiceModel
             {
                 Config = null,
                 Error = message,
-                TS = (int)(DateTime.Now - new DateTime(1970,1,1)).TotalSeconds,
+                TS = (int)(DateTime.UtcNow - new DateTime(1970,1,1)).TotalSeconds,
                 Flags = 0
             };
         }

@@ -6,6 +6,7 @@ using System.Net.NetworkInformation;
 using ServiceStack;
 using Velsavel.Updater.ServiceModel;
 using System.IO;
+using System.Globalization;
 
 namespace Velsavel.Updater
 {
@@ -83,7 +84,8 @@ namespace Velsavel.Updater
             if (result != null)
             {
                 double installedVersion = 0;
-                if (double.TryParse(_appVersion, out installedVersion))
+                // A version is written with a dot whatever the machine's culture
+                if (double.TryParse(_appVersion, NumberStyles.Float, CultureInfo.InvariantCulture, out installedVersion))
                 {
                     if (result.VersionNumber > installedVersion)
                     {
@@ -149,7 +151,8 @@ namespace Velsavel.Updater
                     filepath = Path.Combine(folder, fileName);
 
                     client.Headers.Add("User-Agent", "System.Net.WebClient");
-                    client.DownloadFile(url, filepath);
+                    // The event-based download raises DownloadProgressChanged and DownloadCompleted
+                    File.WriteAllBytes(filepath, client.DownloadDataTaskAsync(url).GetAwaiter().GetResult());
 
                 }
                 catch (Exception ex)

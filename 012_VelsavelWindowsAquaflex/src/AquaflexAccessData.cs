@@ -22,16 +22,16 @@ public class AquaflexAccessData
     public static AquaflexAccessData FromReader(OleDbDataReader reader)
     {
         // Each unboxing cast must match the stored type exactly. For example, a SMALLINT column
-        // unboxes only to Int16 and fails as int.
+        // unboxes only to Int16 and fails as int. A null in a nullable column gives null.
         AquaflexAccessData Data = new AquaflexAccessData() {
             LOCATION_ID=(int)reader["LOCATION_ID"],
             DATE_TIME=(DateTime)reader["DATE_TIME"],
-            SENSOR_ID=(int?)reader["SENSOR_ID"],
-            MOISTURE_RAW=(double?)reader["MOISTURE_RAW"],
-            CONDUCTIVITY=(double?)reader["CONDUCTIVITY"],
-            TEMPERATURE_RAW=(double?)reader["TEMPERATURE_RAW"],
-            VERSION=(Int16?)reader["VERSION"],
-            CONNECTION=(Int16?)reader["CONNECTION"],
+            SENSOR_ID=reader["SENSOR_ID"] as int?,
+            MOISTURE_RAW=reader["MOISTURE_RAW"] as double?,
+            CONDUCTIVITY=reader["CONDUCTIVITY"] as double?,
+            TEMPERATURE_RAW=reader["TEMPERATURE_RAW"] as double?,
+            VERSION=reader["VERSION"] as Int16?,
+            CONNECTION=reader["CONNECTION"] as Int16?,
 		};
 
         return Data;

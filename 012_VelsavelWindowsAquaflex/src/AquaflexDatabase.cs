@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
+using System.Globalization;
 using System.Linq;
 using Velsavel.Data.Types;
 using Velsavel.Windows.Aquaflex;
@@ -368,7 +369,7 @@ namespace Velsavel.Windows.Aquaflex
             string query = string.Format(
                         "SELECT{0} DATE_TIME, LOCATION_ID, SENSOR_ID, MOISTURE_RAW, CONDUCTIVITY, TEMPERATURE_RAW, [CONNECTION] FROM tblLocationData WHERE LOCATION_ID = @locationId AND DATE_TIME BETWEEN @dateFrom AND @dateTo{1}",
                         maxRecords > 0 ? string.Format(" TOP {0}", maxRecords) : "",
-                        maxRecords  > 0 ? "" : ""
+                        maxRecords  > 0 ? " ORDER BY DATE_TIME" : ""
             );
 
             using (OleDbCommand cmd = dataConnection.CreateCommand())
@@ -895,12 +896,12 @@ namespace Velsavel.Windows.Aquaflex
                     ret.Add(new AquaflexAccessData() {
                         LOCATION_ID = (int)reader["LOCATION_ID"],
                         DATE_TIME = (System.DateTime)reader["DATE_TIME"],
-                        SENSOR_ID = (int?)reader["SENSOR_ID"],
-                        MOISTURE_RAW = (double?)reader["MOISTURE_RAW"],
-                        CONDUCTIVITY = (double?)reader["CONDUCTIVITY"],
-                        TEMPERATURE_RAW = (double?)reader["TEMPERATURE_RAW"],
-                        VERSION = (short?)reader["VERSION"],
-                        CONNECTION = (short?)reader["CONNECTION"]
+                        SENSOR_ID = reader["SENSOR_ID"] as int?,
+                        MOISTURE_RAW = reader["MOISTURE_RAW"] as double?,
+                        CONDUCTIVITY = reader["CONDUCTIVITY"] as double?,
+                        TEMPERATURE_RAW = reader["TEMPERATURE_RAW"] as double?,
+                        VERSION = reader["VERSION"] as short?,
+                        CONNECTION = reader["CONNECTION"] as short?
                         });
                 }
             }
@@ -1194,7 +1195,7 @@ namespace Velsavel.Windows.Aquaflex
             {
                 // A failure on one row is recorded in LastErrorMessage and the trace, and the loop
                 // moves on; the transaction is still committed, so earlier and later rows stay
-                // written and the method returns true either way.
+                // written, and the method returns false.
                 try{
                     bool exists = false;
 
@@ -1248,6 +1249,7 @@ namespace Velsavel.Windows.Aquaflex
                     }
                 }
                 catch(Exception ex) {
+                    isOk = false;
                     LastErrorMessage = String.Format("Data insert error for UID {0} at {1}, message: {2}", configRow.SENSOR_ID.ToString(), row.DATE_TIME.ToString(), ex.Message);       
                     DebugTrace.WriteLine(String.Format("Data insert error for UID {0} at {1}, message: {2}", configRow.SENSOR_ID.ToString(), row.DATE_TIME.ToString(), ex.Message));       
                 }
@@ -1287,9 +1289,9 @@ namespace Velsavel.Windows.Aquaflex
                                                     d.LOCATION_ID,
                                                     d.DATE_TIME.ToString("yyyy-MM-dd HH:mm:ss"),
                                                     d.SENSOR_ID == null ? "NULL" : d.SENSOR_ID.Value.ToString(),
-                                                    d.MOISTURE_RAW == null ? "NULL" : d.MOISTURE_RAW.Value.ToString(),
-                                                    d.CONDUCTIVITY == null ? "NULL" : d.CONDUCTIVITY.Value.ToString(),
-                                                    d.TEMPERATURE_RAW == null ? "NULL" : d.TEMPERATURE_RAW.Value.ToString(),
+                                                    d.MOISTURE_RAW == null ? "NULL" : d.MOISTURE_RAW.Value.ToString(CultureInfo.InvariantCulture),
+                                                    d.CONDUCTIVITY == null ? "NULL" : d.CONDUCTIVITY.Value.ToString(CultureInfo.InvariantCulture),
+                                                    d.TEMPERATURE_RAW == null ? "NULL" : d.TEMPERATURE_RAW.Value.ToString(CultureInfo.InvariantCulture),
                                                     d.VERSION == null ? "NULL" : d.VERSION.Value.ToString(),
                                                     d.CONNECTION == null ? "NULL" : d.CONNECTION.Value.ToString());
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using Velsavel.Data.Types;
 using Velsavel.Products.Cyvevo.Uploader.Adapters;
@@ -91,8 +92,9 @@ namespace Cyvevo.Tests
         public void UploadSendsEachSensorTypeToItsService()
         {
             var temperature = Sensor(101, AquaflexDatabaseSensorType.AirTemperture, 0, typeof(TemperatureData), (10, 21.5));
-            // 3000 l up to the last uploaded time: the total goes on from 3 kl; 40 minutes is past the flow gap
-            var volume = Sensor(102, AquaflexDatabaseSensorType.FlowMeterInput1, 0, typeof(VolumeData), (-20, 1000), (0, 2000), (10, 600), (50, 300));
+            // 3000 l up to the last uploaded time: the total goes on from 3 kl; 40 minutes is past the flow gap,
+            // and a second record at the same time has no gap: both have no flow
+            var volume = Sensor(102, AquaflexDatabaseSensorType.FlowMeterInput1, 0, typeof(VolumeData), (-20, 1000), (0, 2000), (10, 600), (50, 300), (50, 100));
             var aquaflex = Sensor(103, AquaflexDatabaseSensorType.Aquaflex, 0, typeof(AquaflexData));
             TestDatabase.AddAquaflexData(_db, aquaflex.ConfigId.Value, 103, T0.AddMinutes(10), 0, temperature: 8.5, connection: 3250);
             var depth = Sensor(104, AquaflexDatabaseSensorType.RainGaugeInput1, 0, typeof(DepthData), (10, 1500));
@@ -113,11 +115,12 @@ namespace Cyvevo.Tests
             Assert.Equal(5, sent.Length);
             Assert.Contains(sent, l => l.StartsWith("WeatherStationEvents [Name=S101 DeviceID=1012 LocalDate=2024-03-01T12:10:00 ") && l.Contains(" AirTemperature=21.5 "));
             Assert.Contains("WaterMetricsEvents [SerialNumber=1024 WhenEvent=2024-03-01T12:10:00 Accumulated=3.6 Flow=1 WaterLevel=0]" +
-                " [SerialNumber=1024 WhenEvent=2024-03-01T12:50:00 Accumulated=3.9 Flow=0 WaterLevel=0]", sent);
+                " [SerialNumber=1024 WhenEvent=2024-03-01T12:50:00 Accumulated=3.9 Flow=0 WaterLevel=0]" +
+                " [SerialNumber=1024 WhenEvent=2024-03-01T12:50:00 Accumulated=4 Flow=0 WaterLevel=0]", sent);
             Assert.Contains("SoilTapeEvents [Name=S103 DeviceID=1031 LocalDate=2024-03-01T12:10:00 MoistureValue1=32.5 MoistureValue2=0 Temperature=8.5]", sent);
             Assert.Contains("WaterMetricsEvents [SerialNumber=10411 WhenEvent=2024-03-01T12:10:00 Accumulated=0 Flow=0 WaterLevel=4]", sent);
             Assert.Contains("WaterMetricsEvents [SerialNumber=10514 WhenEvent=2024-03-01T12:10:00 Accumulated=0 Flow=0 WaterLevel=8]", sent);
-            Assert.Equal(3.9, volume.AccumulatedTotal);
+            Assert.Equal(4, volume.AccumulatedTotal);
             Assert.Equal(T0.AddMinutes(50), volume.LatestTimeStampUploaded);
             Assert.All(new[] { voltage, activeTime, state, unknown, disabled }, s => Assert.Equal(T0, s.LatestTimeStampUploaded));
             Assert.Contains("Unable to process this type of sensor, Velsavel.Data.Types.SensorData", File.ReadAllText(LogPath));
@@ -127,7 +130,8 @@ namespace Cyvevo.Tests
         public void UploadSendsBatchesSavesWhereItGotAndSendsOnlyNewerRecordsNextRun()
         {
             var volume = Sensor(201, AquaflexDatabaseSensorType.FlowMeterInput1, 0, typeof(VolumeData), (10, 600), (20, 1200), (30, 1800));
-            using (var adapter = NewAdapter(volume))
+            var temperature = Sensor(202, AquaflexDatabaseSensorType.AirTemperture, 0, typeof(TemperatureData), (10, 20), (20, 21));
+            using (var adapter = NewAdapter(volume, temperature))
             {
                 adapter.Configuration.SetSettingValue("MaxUploadCount", "2");
                 adapter.Configuration.SetSettingValue("GenerateLocalSensorDataFiles", "True");
@@ -135,6 +139,7 @@ namespace Cyvevo.Tests
                 Run(adapter);
                 Assert.Empty(Received());
                 Assert.Equal(T0, volume.LatestTimeStampUploaded);
+                Assert.Equal(T0, temperature.LatestTimeStampUploaded);
                 var csv = Directory.GetFiles(Path.Combine(AdapterBase.AdapterDataFolder, "AghubSensorData"), "2014_*.csv").SelectMany(File.ReadAllLines).ToList();
                 Assert.Equal("EventId,EventWhen,EventUTC,BoreId,SerialNumber,VolumeCum,FlowAv,WaterLevel", csv[0]);
                 Assert.Contains(csv, l => l.EndsWith(",2014,1.8,2,0"));
@@ -144,7 +149,8 @@ namespace Cyvevo.Tests
             }
             // A run reads at most MaxUploadCount records of a sensor
             Assert.Equal(new[] { "WaterMetricsEvents [SerialNumber=2014 WhenEvent=2024-03-01T12:10:00 Accumulated=0.6 Flow=1 WaterLevel=0]" +
-                " [SerialNumber=2014 WhenEvent=2024-03-01T12:20:00 Accumulated=1.8 Flow=2 WaterLevel=0]" }, Received());
+                " [SerialNumber=2014 WhenEvent=2024-03-01T12:20:00 Accumulated=1.8 Flow=2 WaterLevel=0]" }, Received().Where(l => l.StartsWith("WaterMetricsEvents")));
+            Assert.Equal(T0.AddMinutes(20), temperature.LatestTimeStampUploaded);
             Assert.Equal(T0.AddMinutes(20), volume.LatestTimeStampUploaded);
             Assert.NotEqual(default(DateTime), volume.LastUploadTime);
 
@@ -158,7 +164,7 @@ namespace Cyvevo.Tests
             }
             Assert.Equal("WaterMetricsEvents [SerialNumber=2014 WhenEvent=2024-03-01T12:30:00 Accumulated=3.6 Flow=3 WaterLevel=0]" +
                 " [SerialNumber=2014 WhenEvent=2024-03-01T12:40:00 Accumulated=4.2 Flow=1 WaterLevel=0]", Received().Last());
-            Assert.Equal(2, Received().Length);
+            Assert.Equal(3, Received().Length);
         }
 
         [Fact]
@@ -208,6 +214,19 @@ namespace Cyvevo.Tests
             }
             Assert.Contains("Upload cancelled", File.ReadAllText(LogPath));
             Assert.InRange(AdapterConfig.Load("AgHubAdapter", _db).LastUploadTime, before, DateTime.Now);
+
+            // An upload that fails outright (its database is gone) still lets the adapter be
+            // disposed: it logs the error and no longer follows the database choice.
+            var failing = NewAdapter(temperature);
+            string gone = Path.Combine(_folder, "gone.mdb");
+            failing.Configuration.DatabaseFilePath = gone;
+            Assert.True(failing.StartSendData());
+            var task = (System.Threading.Tasks.Task)typeof(AdapterBase).GetField("uploadTask", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(failing);
+            Assert.True(((IAsyncResult)task).AsyncWaitHandle.WaitOne(10000));
+            failing.Dispose();
+            Assert.Contains("Error,", File.ReadAllText(LogPath));
+            AquaflexDatabaseExtensions.AquaflexDatabaseFile = Path.Combine(_folder, "Other.mdb");
+            Assert.Equal(gone, failing.DatabaseFilePath);
         }
 
         [Fact]
@@ -280,6 +299,11 @@ namespace Cyvevo.Tests
                 adapter.Sensors.RemoveAt(0);
                 Assert.Empty(adapter.Sensors);
                 Assert.Equal(new[] { NotifyCollectionChangedAction.Add, NotifyCollectionChangedAction.Add, NotifyCollectionChangedAction.Reset, NotifyCollectionChangedAction.Reset }, actions.ToArray());
+
+                // A profile made from a plain sensor profile is found by its sensor id
+                var plain = AdapterSensorProfile.FromSensorProfile(new SensorProfile { Id = 9, Uid = "91", ConfigType = typeof(DatabaseDataSet.tblLocationConfigRow).FullName, ConfigId = 5 });
+                adapter.Sensors.Add(plain);
+                Assert.Same(plain, adapter.Sensors.Find(9));
             }
         }
 

@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Velsavel.Data.Types;
 using Velsavel.Windows.Aquaflex;
 using Xunit;
@@ -115,6 +117,13 @@ namespace Cyvevo.Tests
             var positive = _db.GetSensorDataLastPositiveReading(soil);
             Assert.Equal((T0.AddHours(43), 44d), (positive.DATE_TIME, positive.MOISTURE_RAW.Value));
             Assert.Null(_db.GetSensorDataLastPositiveReading(99));
+
+            // A row with nulls in its nullable columns reads as nulls
+            const int bare = 777;
+            TestDatabase.Execute(_path, "INSERT INTO tblLocationData (LOCATION_ID, DATE_TIME, MOISTURE_RAW) VALUES (?, ?, ?)", bare, T0, 5.0);
+            var bareRow = _db.GetSensorDataAsClass(bare, T0, T0).Single();
+            Assert.Equal((5d, null, null, null), (bareRow.MOISTURE_RAW.Value, bareRow.SENSOR_ID, bareRow.VERSION, bareRow.CONNECTION));
+            Assert.Equal((5d, null, null), (_db.GetSensorDataLast40(bare).Single().MOISTURE_RAW.Value, _db.GetSensorDataLast40(bare).Single().SENSOR_ID, _db.GetSensorDataLast40(bare).Single().CONNECTION));
         }
 
         [Fact]
@@ -180,6 +189,12 @@ namespace Cyvevo.Tests
             Assert.Equal(new[] { 10d, 20 }, rows.Select(r => r.MOISTURE_RAW.Value));
             Assert.Equal((123, (short)5), (rows[1].SENSOR_ID.Value, rows[1].CONNECTION.Value));
             Assert.Throws<Exception>(() => _db.AddSensorData(99, Row(T0, 1)));
+
+            // A row that can't be written (it has no moisture) makes the call false; the others are written
+            var noMoisture = _db.CreateDataRow(soil);
+            noMoisture.DATE_TIME = T0.AddHours(2);
+            Assert.False(_db.AddSensorData(soil, new[] { noMoisture, Row(T0.AddHours(3), 30) }));
+            Assert.Equal(new[] { 10d, 20, 30 }, _db.GetSensorDataAsClass(soil, T0, T0.AddDays(1)).Select(r => r.MOISTURE_RAW.Value));
         }
 
         [Fact]
@@ -187,7 +202,17 @@ namespace Cyvevo.Tests
         {
             AquaflexAccessData Row(int hour) => new AquaflexAccessData { LOCATION_ID = 5, DATE_TIME = T0.AddHours(hour), SENSOR_ID = 123, MOISTURE_RAW = 1.5, CONDUCTIVITY = 2, TEMPERATURE_RAW = 3, VERSION = 1, CONNECTION = 2 };
 
-            Assert.True(_db.InsertSensorData(new[] { Row(0), Row(1), Row(2) }));
+            // Values go into the SQL the same way whatever the culture's decimal separator
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.True(_db.InsertSensorData(new[] { Row(0), Row(1), Row(2) }));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
             var stored = _db.GetSensorDataAsClass(5, T0, T0.AddHours(2)).ToList();
             Assert.Equal((3, 1.5, (short)2), (stored.Count, stored[0].MOISTURE_RAW.Value, stored[0].CONNECTION.Value));
             Assert.True(_db.DeleteSensorData(new[] { Row(0), Row(2) }));

@@ -197,7 +197,9 @@ namespace Cyvevo.Tests
                 Data(pump, i + 1, i + 1);
                 Data(analog, i + 1, values[i]);
             }
-            Data(pump, 6, 6);   // no analog value at this time: not sent
+            // No analog value at this time, but later ones: sent as unassigned
+            TestDatabase.AddAquaflexData(_db, pump.LocationId, 0, T0.AddSeconds(150), 2.5);
+            Data(pump, 6, 6);   // no analog value at this time or after: not sent yet
             Configure(new[] { pump, analog });
 
             var saved = Upload(_name).Find("2004");
@@ -205,10 +207,10 @@ namespace Cyvevo.Tests
             var files = _ftp.Files().ToDictionary(f => f.Key.Split('_')[1], f => f.Value);
             var records = Records(pump, 1, 6);
             Assert.Equal(new[] { "200400", "200401", "200402", "200410" }, files.Keys.OrderBy(k => k));
-            Assert.Equal(Csv(pump, "200401", records[0], records[4]), files["200401"]);
-            Assert.Equal(Csv(pump, "200400", records[1]), files["200400"]);
-            Assert.Equal(Csv(pump, "200402", records[2]), files["200402"]);
-            Assert.Equal(Csv(pump, "200410", records[3]), files["200410"]);
+            Assert.Equal(Csv(pump, "200401", records[0], records[5]), files["200401"]);
+            Assert.Equal(Csv(pump, "200400", records[1], records[2]), files["200400"]);
+            Assert.Equal(Csv(pump, "200402", records[3]), files["200402"]);
+            Assert.Equal(Csv(pump, "200410", records[4]), files["200410"]);
             Assert.Equal(T(5), saved.LatestTimeStampUploaded);
         }
 

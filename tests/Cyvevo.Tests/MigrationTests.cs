@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Velsavel.Data.Types;
 using Velsavel.Products.Cyvevo.Uploader;
 using Velsavel.Products.Cyvevo.Uploader.Adapters;
@@ -94,6 +95,34 @@ namespace Cyvevo.Tests
             var migrated = (AdapterConfig)AdapterConfig.Load(Path.Combine(AdapterBase.AdapterConfigurationFolder, "AgHubAdapterotherPreferences.bin"));
             Assert.Equal("Old", migrated.Sensors.Single().Name);
             Assert.NotEqual(remembered, migrated.DatabaseFilePath);
+        }
+
+        [Fact]
+        public void StartPassesOverAnOldInstallFolderThatIsGone()
+        {
+            string dir = UseOldLib("farm.aqd");
+            Registry.SetValue(@"HKEY_CURRENT_USER\SOFTWARE\Dralanor Instruments\CyvevoUploader", "InstallPath", Path.Combine(dir, "gone"));
+            try
+            {
+                AdapterBase.CheckAdapterFolders(true);
+                Assert.True(Directory.Exists(AdapterBase.AdapterConfigurationFolder));
+            }
+            finally
+            {
+                using (var key = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Dralanor Instruments\CyvevoUploader", true))
+                    key.DeleteValue("InstallPath");
+            }
+        }
+
+        [Fact]
+        public void AssemblyResolverLoadsSqliteAskedForByItsFullName()
+        {
+            string dir = UseOldLib("farm.aqd");
+            foreach (var bits in new[] { "32", "64" })
+                File.Copy(typeof(AquaflexSensor).Assembly.Location, Path.Combine(Directory.CreateDirectory(Path.Combine(dir, "Native", bits)).FullName, "System.Data.SQLite.DLL"));
+
+            Assert.NotNull(AssemblyResolver.currentDomain_AssemblyResolve(null,
+                new ResolveEventArgs("System.Data.SQLite, Version=1.0.118.0, Culture=neutral, PublicKeyToken=db937bc2d44ff139")));
         }
     }
 }

@@ -43,7 +43,8 @@ namespace Cyvevo.Tests
             Set("NetworkCode", "77");
             Set("BaseRadio", "B1");
             Set("StationDatabase", _stationDb);
-            Set("PrimaryRouteFile", Write("primary.sbd", "99 1 \n12 3 4 \n"));
+            // Radio 123's line comes before radio 12's: each station takes the line of its own radio ID
+            Set("PrimaryRouteFile", Write("primary.sbd", "99 1 \n123 5 \n12 3 4 \n"));
             Set("SecondaryRouteFile", Write("secondary.sbd", "12 8 \n"));
         }
 

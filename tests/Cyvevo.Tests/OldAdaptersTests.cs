@@ -78,7 +78,8 @@ namespace Cyvevo.Tests
             int level = TestDatabase.AddAquaflexConfig(db, 19, 8, 0, "Dam");
             int weather = TestDatabase.AddAquaflexConfig(db, 20, 10, 0, "Air");
             TestDatabase.AddAquaflexData(db, soil, 17, t, 31.5, 0, 12.25);
-            foreach (var (minutes, litres) in new[] { (0, 500.0), (10, 1500.0), (20, 250.0) })
+            // The last two readings share a time: the second has no flow
+            foreach (var (minutes, litres) in new[] { (0, 500.0), (10, 1500.0), (20, 250.0), (20, 250.0) })
                 TestDatabase.AddAquaflexData(db, meter, 18, t.AddMinutes(minutes), litres);
             TestDatabase.AddAquaflexData(db, level, 19, t, 1.5);
             TestDatabase.AddAquaflexData(db, weather, 20, t, 18.5);
@@ -96,7 +97,7 @@ namespace Cyvevo.Tests
 
             var received = _services.Received("aghub").Where(l => l.StartsWith("old-grower ")).ToArray();
             Assert.Contains(received, l => l.StartsWith("old-grower SoilTapeEvents") && l.Contains("DeviceID=1701") && l.Contains("MoistureValue1=31.5") && l.Contains("Temperature=12.25"));
-            Assert.Equal(new[] { "Accumulated=2", "Accumulated=2.25" }, received.Where(l => l.Contains("SerialNumber=1802"))
+            Assert.Equal(new[] { "Accumulated=2", "Accumulated=2.25", "Accumulated=2.5" }, received.Where(l => l.Contains("SerialNumber=1802"))
                 .SelectMany(l => Regex.Matches(l, @"Accumulated=[\d.]+").Cast<Match>().Select(m => m.Value)));
             Assert.Contains(received, l => l.Contains("WaterMetricsEvents") && l.Contains("SerialNumber=1908") && l.Contains("WaterLevel=101.5"));
             Assert.Contains(received, l => l.StartsWith("old-grower WeatherStationEvents") && l.Contains("DeviceID=2010") && l.Contains("AirTemperature=18.5"));
@@ -104,7 +105,7 @@ namespace Cyvevo.Tests
             // The preferences file keeps each sensor's place, for the next run and the migration.
             var sensors = new OldAghub().SensorList;
             Assert.Equal(new[] { t, t.AddMinutes(20), t, t }, sensors.Select(s => s.LatestTimeStampUploaded));
-            Assert.Equal(2.25, sensors[1].AccumulatedTotal, 6);
+            Assert.Equal(2.5, sensors[1].AccumulatedTotal, 6);
             Assert.True(File.Exists(Path.Combine(dir, "AghubAdapter" + Path.GetFileNameWithoutExtension(db) + "Preferences.bin")));
             Assert.Contains("Stopping upload", Log(dir, "Log AgHub"));
         }

@@ -57,8 +57,8 @@ namespace Cyvevo.Tests
             Assert.Equal("CellTowerInfo", towers[0].Type);
             Assert.Equal(-36.5, towers[0].Latitude);
             Assert.Equal(175.5, towers[0].Longitude);
-            Assert.True(towers[1].Is850Mhz);
-            Assert.False(towers[1].Is900Mhz);
+            Assert.True(towers[1].HasTelecom);
+            Assert.False(towers[1].HasVodafone);
             Assert.Null(towers[5].Latitude);
             Assert.Empty(CellTowerInfoModel.LoadFromCSVFile(Path.Combine(Path.GetTempPath(), "no-such-towers.csv")));
 
@@ -95,7 +95,7 @@ namespace Cyvevo.Tests
         [InlineData("SERVICE", false, false, null, "SERVICE 42", "Service order for a station")]
         [InlineData("INSTALL", true, false, null, "Install for North", "Install order for a CY-1")]
         [InlineData("INSTALL", false, false, null, "INSTALL 42", "No details have been given for this job order.")]
-        [InlineData("TRAIN", false, true, null, "Training for Ann", "Service order for Ann")]
+        [InlineData("TRAIN", false, true, null, "Training for Ann", "Training order for Ann")]
         [InlineData("TRAIN", true, true, "Flooded", "Training for Ann", "Flooded")]
         public void JobTitleAndOverviewFollowTheType(string type, bool station, bool contact, string incident, string title, string overview)
         {

@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using Velsavel.Updater;
 using Xunit;
 
@@ -43,6 +45,18 @@ namespace Cyvevo.Tests
             same.UpdateCheckCompleted += (s, e) => checkedArgs = e;
             Assert.False(same.CheckForUpdate());
             Assert.Equal("", checkedArgs.NewVersion);
+
+            // A dotted version is read the same where the decimal separator is a comma
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.True(new UpdateClient("Cyvevo Uploader", "1.2").CheckForUpdate());
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
 
             // The server knows no such application: an error answer, like a server that is down.
             var unknown = new UpdateClient("Cyvevo Unknown", "1.0");
