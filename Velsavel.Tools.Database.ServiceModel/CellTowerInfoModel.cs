@@ -112,8 +112,7 @@ namespace Velsavel.Tools.Database.ServiceModel
                             {
                                 if (hasFilter)
                                 {
-                                    var nameLower = name.ToLower();
-                                    filterTest = nameLower.Contains(filter);
+                                    filterTest = name.ToLower().Contains(filter);
                                 }
                             }
 
