@@ -50,11 +50,11 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
             int SensorCount = Configuration.Sensors.Count;
             bool canProceed = true;
             string serviceAddress = (string)Configuration.GetSettingValue("ServiceAddress");
-            string nName = (string)Configuration.GetSettingValue("NetworkName");
+            string networkName = (string)Configuration.GetSettingValue("NetworkName");
             string networkCode = (string)Configuration.GetSettingValue("NetworkCode");
             string baseRadio = (string)Configuration.GetSettingValue("BaseRadio");
-            string routeFile = (string)Configuration.GetSettingValue("PrimaryRouteFile");
-            string routeFile2 = (string)Configuration.GetSettingValue("SecondaryRouteFile");
+            string primaryRouteFile = (string)Configuration.GetSettingValue("PrimaryRouteFile");
+            string secondaryRouteFile = (string)Configuration.GetSettingValue("SecondaryRouteFile");
             string stationDatabase = (string)Configuration.GetSettingValue("StationDatabase");
 
             // Every check runs before deciding, so all missing settings are logged in one pass
@@ -64,7 +64,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                 LogFile.WriteLine("Webservice URL not set");
                 canProceed = false;
             }
-            if (string.IsNullOrWhiteSpace(nName))
+            if (string.IsNullOrWhiteSpace(networkName))
             {
                 LogFile.WriteLine("Network name not set");
                 canProceed = false;
@@ -75,14 +75,14 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                 canProceed = false;
             }
             // The secondary route file must exist here even though this run does not read it.
-            if (!System.IO.File.Exists(routeFile))
+            if (!System.IO.File.Exists(primaryRouteFile))
             {
-                LogFile.WriteLine("Can not find the Cyvevo Primary Routes file: " + routeFile);
+                LogFile.WriteLine("Can not find the Cyvevo Primary Routes file: " + primaryRouteFile);
                 canProceed = false;
             }
-            if (!System.IO.File.Exists(routeFile2))
+            if (!System.IO.File.Exists(secondaryRouteFile))
             {
-                LogFile.WriteLine("Can not find the Cyvevo Secondary Routes file: " + routeFile2);
+                LogFile.WriteLine("Can not find the Cyvevo Secondary Routes file: " + secondaryRouteFile);
                 canProceed = false;
             }
             if (!System.IO.File.Exists(stationDatabase))
@@ -92,11 +92,11 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
             }
             if (canProceed)
             {
-                LogFile.WriteLine("Reading routes from file: " + routeFile);
+                LogFile.WriteLine("Reading routes from file: " + primaryRouteFile);
                 string routes = string.Empty;
                 try
                 {
-                    using (System.IO.StreamReader textStream = new System.IO.StreamReader(routeFile))
+                    using (System.IO.StreamReader textStream = new System.IO.StreamReader(primaryRouteFile))
                     {
                         routes = textStream.ReadToEnd();
                         textStream.Close();
@@ -106,7 +106,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                     // Only the primary route file path is passed on. The secondary route list
                     // therefore stays empty here, and the routes text read above is not used
                     // further.
-                    StartSendStationReports(stopThread, serviceAddress, stationDatabase, nName, networkCode, baseRadio, routeFile);
+                    StartSendStationReports(stopThread, serviceAddress, stationDatabase, networkName, networkCode, baseRadio, primaryRouteFile);
                     // The value 99 is reported whatever StartSendStationReports returned.
                     // Per-station failures are only logged.
                     OnUploadProgressChangedTrigger(99);
@@ -118,7 +118,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
             }
         }
 
-        public bool StartSendRoutes(CancellationTokenSource stopThread, string hostURI, string text, string nName, string networkCode, string baseRadioNum, int routepriority)
+        public bool StartSendRoutes(CancellationTokenSource stopThread, string hostURI, string text, string networkName, string networkCode, string baseRadioNum, int routepriority)
         {
             bool success = true;
             var client = hostURI;
@@ -128,7 +128,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
             // that trailing space stays joined to the next line and is treated as one route row.
             string[] lines = text.Split(new string[] { " \n", " " + Environment.NewLine }, StringSplitOptions.None);
             int routecount = 0;
-            foreach (string s in lines)
+            foreach (string line in lines)
             {
                 if (stopThread.IsCancellationRequested)
                 {
@@ -136,7 +136,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                     break;
                 }
 
-                string[] rowdata = s.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] rowdata = line.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 if (rowdata.Length > 0)
                 {
                     // The first column is the source address. The hop string is the base radio
@@ -148,7 +148,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
 
                     RadioRoute rt = new RadioRoute
                     {
-                        NetworkName = nName,
+                        NetworkName = networkName,
                         Priority = routepriority,
                         SourceNumber = rowdata[0],
                         RouteNumbers = hops,
@@ -177,7 +177,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
             return success;
         }
 
-        public bool StartSendReports(CancellationTokenSource stopThread, string hostURI, string dbFile, string nName, string networkCode, string baseRadioNum)
+        public bool StartSendReports(CancellationTokenSource stopThread, string hostURI, string dbFile, string networkName, string networkCode, string baseRadioNum)
         {
             bool success = true;
             int done = 0;
@@ -187,16 +187,16 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
 
             Velsavel.Products.Cyvevo.Uploader.Adapters.ExampleDb.Station_DatabaseDataSetTableAdapters.NetworkSettingsTableAdapter netadapter = new Velsavel.Products.Cyvevo.Uploader.Adapters.ExampleDb.Station_DatabaseDataSetTableAdapters.NetworkSettingsTableAdapter();
             Velsavel.Products.Cyvevo.Uploader.Adapters.ExampleDb.Station_DatabaseDataSetTableAdapters.DatabaseVersionTableAdapter dbAdapter = new Velsavel.Products.Cyvevo.Uploader.Adapters.ExampleDb.Station_DatabaseDataSetTableAdapters.DatabaseVersionTableAdapter();
-            Velsavel.Products.Cyvevo.Uploader.Adapters.ExampleDb.Station_DatabaseDataSetTableAdapters.tblASHUnitsTableAdapter daAdapter = new Velsavel.Products.Cyvevo.Uploader.Adapters.ExampleDb.Station_DatabaseDataSetTableAdapters.tblASHUnitsTableAdapter();
+            Velsavel.Products.Cyvevo.Uploader.Adapters.ExampleDb.Station_DatabaseDataSetTableAdapters.tblASHUnitsTableAdapter unitsAdapter = new Velsavel.Products.Cyvevo.Uploader.Adapters.ExampleDb.Station_DatabaseDataSetTableAdapters.tblASHUnitsTableAdapter();
             netadapter.Connection.ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=""" + dbFile + @""";Persist Security Info=True";
             dbAdapter.Connection.ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=""" + dbFile + @""";Persist Security Info=True";
-            daAdapter.Connection.ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=""" + dbFile + @""";Persist Security Info=True";
+            unitsAdapter.Connection.ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=""" + dbFile + @""";Persist Security Info=True";
             Velsavel.Products.Cyvevo.Uploader.Adapters.ExampleDb.Station_DatabaseDataSet.DatabaseVersionDataTable dbinfo = new Velsavel.Products.Cyvevo.Uploader.Adapters.ExampleDb.Station_DatabaseDataSet.DatabaseVersionDataTable();
             Velsavel.Products.Cyvevo.Uploader.Adapters.ExampleDb.Station_DatabaseDataSet.NetworkSettingsDataTable netinfo = new Velsavel.Products.Cyvevo.Uploader.Adapters.ExampleDb.Station_DatabaseDataSet.NetworkSettingsDataTable();
             Velsavel.Products.Cyvevo.Uploader.Adapters.ExampleDb.Station_DatabaseDataSet.tblASHUnitsDataTable tblASHUnits = new Velsavel.Products.Cyvevo.Uploader.Adapters.ExampleDb.Station_DatabaseDataSet.tblASHUnitsDataTable();
             dbAdapter.Fill(dbinfo);
             netadapter.Fill(netinfo);
-            daAdapter.Fill(tblASHUnits);
+            unitsAdapter.Fill(tblASHUnits);
             List<Report> sentreportlist = new List<Report>();
             total = tblASHUnits.Count();
 
@@ -227,7 +227,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                         HWUID = "",
                         NRSSI = string.Empty,
                         Name = ash.StationName,
-                        NName = nName,
+                        NName = networkName,
                         NNum = ash.RadioID,
                         NCode = ash.StationNumber.ToString(),
                         IsEnabled = ash.Download,
@@ -255,11 +255,11 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
             restClient.Dispose();
             netadapter.Dispose();
             dbAdapter.Dispose();
-            daAdapter.Dispose();
+            unitsAdapter.Dispose();
             return success;
         }
 
-        public bool StartSendStationReports(CancellationTokenSource stopThread, string hostURI, string dbFile, string nName, string networkCode, string baseRadioNum, string primaryRouteFile = null, string secondaryRouteFile = null)
+        public bool StartSendStationReports(CancellationTokenSource stopThread, string hostURI, string dbFile, string networkName, string networkCode, string baseRadioNum, string primaryRouteFile = null, string secondaryRouteFile = null)
         {
             bool success = true;
             int done = 0;
@@ -293,17 +293,17 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
             // Configure db TableAdapters
             var netadapter = new Velsavel.Products.Cyvevo.Uploader.Adapters.ExampleDb.Station_DatabaseDataSetTableAdapters.NetworkSettingsTableAdapter();
             var dbAdapter = new Velsavel.Products.Cyvevo.Uploader.Adapters.ExampleDb.Station_DatabaseDataSetTableAdapters.DatabaseVersionTableAdapter();
-            var daAdapter = new Velsavel.Products.Cyvevo.Uploader.Adapters.ExampleDb.Station_DatabaseDataSetTableAdapters.tblASHUnitsTableAdapter();
+            var unitsAdapter = new Velsavel.Products.Cyvevo.Uploader.Adapters.ExampleDb.Station_DatabaseDataSetTableAdapters.tblASHUnitsTableAdapter();
             netadapter.Connection.ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=""" + dbFile + @""";Persist Security Info=True";
             dbAdapter.Connection.ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=""" + dbFile + @""";Persist Security Info=True";
-            daAdapter.Connection.ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=""" + dbFile + @""";Persist Security Info=True";
+            unitsAdapter.Connection.ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=""" + dbFile + @""";Persist Security Info=True";
 
             var dbinfo = new Velsavel.Products.Cyvevo.Uploader.Adapters.ExampleDb.Station_DatabaseDataSet.DatabaseVersionDataTable();
             var netinfo = new Velsavel.Products.Cyvevo.Uploader.Adapters.ExampleDb.Station_DatabaseDataSet.NetworkSettingsDataTable();
             var stationList = new Velsavel.Products.Cyvevo.Uploader.Adapters.ExampleDb.Station_DatabaseDataSet.tblASHUnitsDataTable();
             dbAdapter.Fill(dbinfo);
             netadapter.Fill(netinfo);
-            daAdapter.Fill(stationList);
+            unitsAdapter.Fill(stationList);
 
             List<Report> sentreportlist = new List<Report>();
             total = stationList.Count();
@@ -312,7 +312,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
             using (var restClient = new global::ServiceStack.JsonServiceClient(client))
             {
                 restClient.Headers.Add("Station-ApiKey", "API_KEY_PLACEHOLDER");
-                foreach (Velsavel.Products.Cyvevo.Uploader.Adapters.ExampleDb.Station_DatabaseDataSet.tblASHUnitsRow asha in stationList)
+                foreach (Velsavel.Products.Cyvevo.Uploader.Adapters.ExampleDb.Station_DatabaseDataSet.tblASHUnitsRow station in stationList)
                 {
                     if (stopThread.IsCancellationRequested)
                     {
@@ -324,7 +324,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                         Tools.Database.ServiceModel.RadioRoute routes = null;
                         // The route line is the first whose first column is the radio ID, so ID 12
                         // does not take the line of ID 123.
-                        var rtLine = primaryroutelist.FirstOrDefault(q => q.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).FirstOrDefault() == asha.RadioID);
+                        var rtLine = primaryroutelist.FirstOrDefault(q => q.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).FirstOrDefault() == station.RadioID);
                         if (!string.IsNullOrWhiteSpace(rtLine))
                         {
                             var rtLineChunks = rtLine.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
@@ -333,7 +333,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                                 // The route always begins at the base radio. The remaining file
                                 // columns after the source address are added as further hops, in
                                 // file order.
-                                var radioRoute = new Tools.Database.ServiceModel.RadioRoute { Address = asha.RadioID, Priority = 1, Hops = { new Tools.Database.ServiceModel.RadioRoutePoint { Address = baseRadioNum } } };
+                                var radioRoute = new Tools.Database.ServiceModel.RadioRoute { Address = station.RadioID, Priority = 1, Hops = { new Tools.Database.ServiceModel.RadioRoutePoint { Address = baseRadioNum } } };
                                 for (int x = 1; x < rtLineChunks.Length; x++) radioRoute.Hops.Add(new Tools.Database.ServiceModel.RadioRoutePoint { Address = rtLineChunks[x] });
                                 routes = radioRoute;
                             }
@@ -342,26 +342,26 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                         var battvolt = 0d;
                         // Volts are converted to millivolts only when parsing succeeds. Otherwise
                         // the value stays 0.
-                        if (double.TryParse(asha.BatteryVoltage, out battvolt)) battvolt *= 1000;
+                        if (double.TryParse(station.BatteryVoltage, out battvolt)) battvolt *= 1000;
 
                         // Generate post
-                        var networkCodeToUse = asha.NetworkCode > 0 ? asha.NetworkCode.ToString() : networkCode;
+                        var networkCodeToUse = station.NetworkCode > 0 ? station.NetworkCode.ToString() : networkCode;
                         var reportStation = new Tools.Database.ServiceModel.ReportStationTelemetry
                         {
                             NetworkCode = networkCodeToUse,
-                            NetworkName = asha.NetworkName,
-                            LatestDataTimestamp = (int)(asha.LastRecordTime - new DateTime(1970, 1, 1)).TotalSeconds,
-                            StationVersion = asha.StationVersion,
-                            RadioVersion = asha.RadioFirmwareVersion,
-                            StationName = asha.StationName,
-                            StationAddress = asha.RadioID,
-                            StationNumber = asha.StationNumber.ToString(),
+                            NetworkName = station.NetworkName,
+                            LatestDataTimestamp = (int)(station.LastRecordTime - new DateTime(1970, 1, 1)).TotalSeconds,
+                            StationVersion = station.StationVersion,
+                            RadioVersion = station.RadioFirmwareVersion,
+                            StationName = station.StationName,
+                            StationAddress = station.RadioID,
+                            StationNumber = station.StationNumber.ToString(),
                             BattmV = (int)battvolt,
-                            IsActive = asha.Download,
-                            IsLogging = asha.LoggingStarted,
-                            AF1Id = asha.AquaflexSN1,
-                            AF2Id = asha.AquaflexSN2,
-                            Sensors = GetSensorDetailsForStation(asha),
+                            IsActive = station.Download,
+                            IsLogging = station.LoggingStarted,
+                            AF1Id = station.AquaflexSN1,
+                            AF2Id = station.AquaflexSN2,
+                            Sensors = GetSensorDetailsForStation(station),
                         };
 
                         if (routes != null) reportStation.RouteList.Add(routes);
@@ -371,7 +371,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                         // exceptions mark the run as failed.
                         if (!string.IsNullOrWhiteSpace(result.Error))
                         {
-                            LogFile.WriteLine(string.Format("Server error for station {0}, {1}: {2}", asha.StationNumber, asha.StationName, result.Error));
+                            LogFile.WriteLine(string.Format("Server error for station {0}, {1}: {2}", station.StationNumber, station.StationName, result.Error));
                         }
                     }
                     catch (Exception ex)
@@ -388,7 +388,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
             }
             netadapter.Dispose();
             dbAdapter.Dispose();
-            daAdapter.Dispose();
+            unitsAdapter.Dispose();
             return success;
         }
 
