@@ -121,8 +121,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
         public bool StartSendRoutes(CancellationTokenSource stopThread, string hostURI, string text, string networkName, string networkCode, string baseRadioNum, int routepriority)
         {
             bool success = true;
-            var client = hostURI;
-            var restClient = new global::ServiceStack.JsonServiceClient(client) { Credentials = new NetworkCredential("uploaduser", "PASSWORD_PLACEHOLDER") };
+            var restClient = new global::ServiceStack.JsonServiceClient(hostURI) { Credentials = new NetworkCredential("uploaduser", "PASSWORD_PLACEHOLDER") };
 
             // Lines split only where a space comes right before the line break. A line without
             // that trailing space stays joined to the next line and is treated as one route row.
@@ -182,8 +181,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
             bool success = true;
             int done = 0;
             int total = 0;
-            var client = hostURI;
-            var restClient = new global::ServiceStack.JsonServiceClient(client) { Credentials = new NetworkCredential("uploaduser", "PASSWORD_PLACEHOLDER") };
+            var restClient = new global::ServiceStack.JsonServiceClient(hostURI) { Credentials = new NetworkCredential("uploaduser", "PASSWORD_PLACEHOLDER") };
 
             Velsavel.Products.Cyvevo.Uploader.Adapters.ExampleDb.Station_DatabaseDataSetTableAdapters.NetworkSettingsTableAdapter netadapter = new Velsavel.Products.Cyvevo.Uploader.Adapters.ExampleDb.Station_DatabaseDataSetTableAdapters.NetworkSettingsTableAdapter();
             Velsavel.Products.Cyvevo.Uploader.Adapters.ExampleDb.Station_DatabaseDataSetTableAdapters.DatabaseVersionTableAdapter dbAdapter = new Velsavel.Products.Cyvevo.Uploader.Adapters.ExampleDb.Station_DatabaseDataSetTableAdapters.DatabaseVersionTableAdapter();
@@ -264,7 +262,6 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
             bool success = true;
             int done = 0;
             int total = 0;
-            var client = hostURI;
 
             // Read in routes
             List<string> primaryroutelist = new List<string>();
@@ -309,7 +306,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
             total = stationList.Count();
 
             // Send Stations from the station database to the API
-            using (var restClient = new global::ServiceStack.JsonServiceClient(client))
+            using (var restClient = new global::ServiceStack.JsonServiceClient(hostURI))
             {
                 restClient.Headers.Add("Station-ApiKey", "API_KEY_PLACEHOLDER");
                 foreach (Velsavel.Products.Cyvevo.Uploader.Adapters.ExampleDb.Station_DatabaseDataSet.tblASHUnitsRow station in stationList)
