@@ -24,7 +24,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Common
         /// <summary>
         /// Create adapter logs folder if not existed
         /// </summary>
-        public static void CheckAdapterlogFolder()
+        public static void CheckAdapterLogFolder()
         {
             if (!Directory.Exists(AdapterLogFolder))
             {
@@ -63,7 +63,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Common
         public AdapterLogFile(string LogName)
         {
             logTitle = LogName;
-            CheckAdapterlogFolder();
+            CheckAdapterLogFolder();
         }
 
         #endregion

@@ -78,7 +78,7 @@ namespace Cyvevo.Tests
         [Fact]
         public void MinimizedStartKeepsTheWindowHiddenUntilTheIconBringsItBack()
         {
-            AdapterLogFile.CheckAdapterlogFolder();
+            AdapterLogFile.CheckAdapterLogFolder();
             var oldLog = Path.Combine(AdapterLogFile.AdapterLogFolder, "Old 00 01 01.log");
             File.WriteAllText(oldLog, "old");
             File.SetLastWriteTime(oldLog, new DateTime(2000, 1, 1));
