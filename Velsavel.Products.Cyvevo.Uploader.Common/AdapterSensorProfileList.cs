@@ -97,7 +97,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Common
 
         public bool Contains(int SensorID)
         {
-            bool r = false;
+            bool found = false;
             lock (this.collection)
             {
                 // Matches on SensorId alone and reports true for the first match, so profiles that
@@ -105,10 +105,10 @@ namespace Velsavel.Products.Cyvevo.Uploader.Common
                 AdapterSensorProfile result = this.collection.Where(config => config.SensorId == SensorID).FirstOrDefault();
                 if (result != null)
                 {
-                    r = true;
+                    found = true;
                 }
             }
-            return r;
+            return found;
         }
 
         public void CopyTo(AdapterSensorProfile[] array, int arrayIndex)
@@ -132,56 +132,56 @@ namespace Velsavel.Products.Cyvevo.Uploader.Common
 
         public AdapterSensorProfile FindLoc(int LocationID)
         {
-            AdapterSensorProfile t = null;
+            AdapterSensorProfile profile = null;
             lock (this.collection)
             {
                 // Returns the first profile with this LocationId, or null when none match.
-                t = this.collection.Where(config => config.LocationId == LocationID).FirstOrDefault();
+                profile = this.collection.Where(config => config.LocationId == LocationID).FirstOrDefault();
             }
-            return t;
+            return profile;
         }
 
         public AdapterSensorProfile Find(string SensorUid)
         {
-            AdapterSensorProfile t = null;
+            AdapterSensorProfile profile = null;
             lock (this.collection)
             {
-                t = this.collection.Where(config => config.Uid == SensorUid).FirstOrDefault();
+                profile = this.collection.Where(config => config.Uid == SensorUid).FirstOrDefault();
             }
 
-            return t;
+            return profile;
         }
 
         public AdapterSensorProfile Find(int SensorID)
         {
-            AdapterSensorProfile t = null;
+            AdapterSensorProfile profile = null;
             lock (this.collection)
             {
-                t = this.collection.Where(config => config.SensorId == SensorID).FirstOrDefault();
+                profile = this.collection.Where(config => config.SensorId == SensorID).FirstOrDefault();
             }
 
-            return t;
+            return profile;
         }
 
         public AdapterSensorProfile Find(int SensorID, string TypeOfSensor)
         {
-            AdapterSensorProfile t = null;
+            AdapterSensorProfile profile = null;
             lock (this.collection)
             {
-                t = this.collection.Where(config => config.SensorId == SensorID && config.TypeOfSensor == TypeOfSensor).FirstOrDefault();
+                profile = this.collection.Where(config => config.SensorId == SensorID && config.TypeOfSensor == TypeOfSensor).FirstOrDefault();
             }
-            return t;
+            return profile;
         }
 
         public AdapterSensorProfile Find(int SensorID, string TypeOfSensor, int MeterId)
         {
-            AdapterSensorProfile t = null;
+            AdapterSensorProfile profile = null;
             lock (this.collection)
             {
-                t = this.collection.Where(config => config.SensorId == SensorID && config.TypeOfSensor == TypeOfSensor && config.MeterId == MeterId).FirstOrDefault();
+                profile = this.collection.Where(config => config.SensorId == SensorID && config.TypeOfSensor == TypeOfSensor && config.MeterId == MeterId).FirstOrDefault();
             }
 
-            return t;
+            return profile;
         }
 
         public bool IsReadOnly { get { return this.collection.IsReadOnly; } }
@@ -300,12 +300,12 @@ namespace Velsavel.Products.Cyvevo.Uploader.Common
         {
             get
             {
-                AdapterSensorProfile r = null;
+                AdapterSensorProfile profile = null;
                 lock (this.collection)
                 {
-                    r = this.collection[index];
+                    profile = this.collection[index];
                 }
-                return r;
+                return profile;
             }
             set
             {

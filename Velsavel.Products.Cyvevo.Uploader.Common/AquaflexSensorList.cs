@@ -477,15 +477,15 @@ namespace Velsavel.Products.Cyvevo.Uploader.Common
         {
             get
             {
-                AquaflexSensor obj = null;
+                AquaflexSensor sensor = null;
                 
                 
                 lock (collection)
-            				obj = this.collection[index];
+            				sensor = this.collection[index];
                 
 
 
-                return obj;
+                return sensor;
             }
             set
             {
