@@ -217,8 +217,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Common
 
                 if (File.Exists(path))
                 {
-                    AdapterConfig deserializeditem = (AdapterConfig)ClientHelper.DeserializeObjectFromFile(path);
-                    return deserializeditem;
+                    return (AdapterConfig)ClientHelper.DeserializeObjectFromFile(path);
                 }
             }
             catch
@@ -237,7 +236,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Common
         /// <returns></returns>
         public static IAdapterConfig CreateDefault(string AdapterName, string DatabaseFilePath, string DatabaseName)
         {
-            AdapterConfig defaultconfig = new AdapterConfig()
+            return new AdapterConfig()
             {
                 Name = AdapterName,
                 DatabaseFilePath = DatabaseFilePath,
@@ -247,8 +246,6 @@ namespace Velsavel.Products.Cyvevo.Uploader.Common
                 Sensors = new AdapterSensorProfileList(),
                 Settings = new List<AdapterSetting>()
             };
-
-            return defaultconfig;
         }
 
         #endregion

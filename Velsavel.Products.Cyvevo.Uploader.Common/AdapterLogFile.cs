@@ -153,8 +153,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Common
 
             try
             {
-                var currentlogfolder = AdapterLogFolder;
-                var fullname = Path.Combine(currentlogfolder, GetLogFileName(adapterTitle));
+                var fullname = Path.Combine(AdapterLogFolder, GetLogFileName(adapterTitle));
                 retval = File.AppendText(fullname);
             }
             catch
