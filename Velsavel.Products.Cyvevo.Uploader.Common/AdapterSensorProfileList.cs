@@ -17,7 +17,6 @@ namespace Velsavel.Products.Cyvevo.Uploader.Common
         [field: NonSerialized()]
         public event NotifyCollectionChangedEventHandler CollectionChanged;
 
-        #region 主逻辑代码
         [NonSerialized()]
         private ReaderWriterLock sync = new ReaderWriterLock();
 
@@ -325,7 +324,5 @@ namespace Velsavel.Products.Cyvevo.Uploader.Common
                 }
             }
         }
-
-        #endregion
     }
 }
