@@ -216,8 +216,8 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                         System.Diagnostics.Trace.Listeners.Remove("AgHubTraceListner");
                         if (oldListener != null)
                             oldListener.Close();
-                        TextWriterTraceListener stwriter = new System.Diagnostics.TextWriterTraceListener(File.AppendText(logFile), "AgHubTraceListner");
-                        System.Diagnostics.Trace.Listeners.Add(stwriter);
+                        TextWriterTraceListener newListener = new System.Diagnostics.TextWriterTraceListener(File.AppendText(logFile), "AgHubTraceListner");
+                        System.Diagnostics.Trace.Listeners.Add(newListener);
                         logFileName = logFile;
                     }
                     listener = Trace.Listeners["AgHubTraceListner"];
@@ -457,9 +457,9 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
             bool generateSensorDataLocal = false;
             lock (_configList)
             {
-                AgHubSetting settingUSER = _configList.Where(c => c.SettingName == "AgHubUserName").FirstOrDefault();
-                if (settingUSER != null)
-                    agUsername = settingUSER.SettingValue.ToString();
+                AgHubSetting settingUserName = _configList.Where(c => c.SettingName == "AgHubUserName").FirstOrDefault();
+                if (settingUserName != null)
+                    agUsername = settingUserName.SettingValue.ToString();
 
                 AgHubSetting settingPassword = _configList.Where(c => c.SettingName == "AgHubPassword").FirstOrDefault();
                 if (settingPassword != null)
@@ -675,23 +675,23 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                                             waterData.Clear();
                                         }
 
-                                        WaterMetricsEvent event1 = new WaterMetricsEvent();
-                                        event1.SerialNumber = sensor.SensorId.ToString() + sensor.SensorType.ToString("D2");
-                                        event1.WhenEvent = data.DataTimestamp;
+                                        WaterMetricsEvent waterEvent = new WaterMetricsEvent();
+                                        waterEvent.SerialNumber = sensor.SensorId.ToString() + sensor.SensorType.ToString("D2");
+                                        waterEvent.WhenEvent = data.DataTimestamp;
                                         // Each reading is a volume increment in litres. It is
                                         // added as kL to the running total that the previous batch
                                         // ended on, so Accumulated stays continuous across batches
                                         // and runs.
                                         currentAccumulated = currentAccumulated + (data.SensorData / 1000.0);  // Its in kl
-                                        event1.Accumulated = Convert.ToDecimal(currentAccumulated);
+                                        waterEvent.Accumulated = Convert.ToDecimal(currentAccumulated);
                                         // If its the first data point in the day, then the time difference will be huge
                                         // A reading at the same time as the previous one has no gap
                                         // to divide by: its flow is 0 too
                                         if ((data.DataTimestamp - lastDataPointTimestamp).TotalSeconds > 1800 || data.DataTimestamp == lastDataPointTimestamp)
-                                            event1.Flow = 0;
+                                            waterEvent.Flow = 0;
                                         else
-                                            event1.Flow = Convert.ToDecimal(data.SensorData / (data.DataTimestamp - lastDataPointTimestamp).TotalSeconds);
-                                        waterData.Add(event1);
+                                            waterEvent.Flow = Convert.ToDecimal(data.SensorData / (data.DataTimestamp - lastDataPointTimestamp).TotalSeconds);
+                                        waterData.Add(waterEvent);
                                         lastDataPointTimestamp = data.DataTimestamp;
 
                                     }
@@ -742,16 +742,16 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                                             throw new Exception("Data sensor type does not match the current sensor type");
 
 
-                                        WaterMetricsEvent event1 = new WaterMetricsEvent();
-                                        event1.SerialNumber = sensor.SensorId.ToString() + sensor.SensorType.ToString("D2");
-                                        event1.WhenEvent = data.DataTimestamp;
-                                        event1.Accumulated = Convert.ToDecimal(0);
-                                        event1.Flow = 0;
+                                        WaterMetricsEvent waterEvent = new WaterMetricsEvent();
+                                        waterEvent.SerialNumber = sensor.SensorId.ToString() + sensor.SensorType.ToString("D2");
+                                        waterEvent.WhenEvent = data.DataTimestamp;
+                                        waterEvent.Accumulated = Convert.ToDecimal(0);
+                                        waterEvent.Flow = 0;
                                         // For level and weather-level sensors, AccumulatedTotal is
                                         // added to each reading as an offset rather than used as a
                                         // running sum.
-                                        event1.WaterLevel = Convert.ToDecimal(data.SensorData + sensor.AccumulatedTotal);
-                                        waterData.Add(event1);
+                                        waterEvent.WaterLevel = Convert.ToDecimal(data.SensorData + sensor.AccumulatedTotal);
+                                        waterData.Add(waterEvent);
 
                                         // Check if we are sending too much
                                         if (waterData.Count >= MaxRecordsToSend)
@@ -801,13 +801,13 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                                             throw new Exception("Data sensor type does not match the current sensor type");
 
 
-                                        WeatherStationEvent event1 = new WeatherStationEvent();
-                                        event1.DeviceID = sensor.SensorId.ToString() + sensor.SensorType.ToString("D2");
-                                        event1.Name = sensor.Name;
-                                        event1.AirTemperature = (float)data.SensorData;
-                                        event1.LocalDate = data.DataTimestamp;
+                                        WeatherStationEvent weatherEvent = new WeatherStationEvent();
+                                        weatherEvent.DeviceID = sensor.SensorId.ToString() + sensor.SensorType.ToString("D2");
+                                        weatherEvent.Name = sensor.Name;
+                                        weatherEvent.AirTemperature = (float)data.SensorData;
+                                        weatherEvent.LocalDate = data.DataTimestamp;
 
-                                        weatherData.Add(event1);
+                                        weatherData.Add(weatherEvent);
 
                                         // Check if we are sending too much
                                         if (weatherData.Count >= MaxRecordsToSend)
