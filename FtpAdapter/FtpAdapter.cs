@@ -482,7 +482,7 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
             // sensor. With 3 enabled sensors, count is 4, so progress reports 25, 50 and 75, and
             // 100 is never reached inside the loop.
             int count = (this._preferences.SensorList.Count + 1);
-            CancellationTokenSource cancelToken = args as CancellationTokenSource;
+            CancellationTokenSource cancelTokenSource = args as CancellationTokenSource;
 
             this._logFile.WriteLine("Upload starting");
             if (this.OnUploadStarting != null)
@@ -515,7 +515,7 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
 
             foreach (AquaflexSensor sensor in this._preferences.SensorList)
             {
-                if (cancelToken.IsCancellationRequested)
+                if (cancelTokenSource.IsCancellationRequested)
                 {
                     this._logFile.WriteLine("Upload cancelled");
                     break;
@@ -550,7 +550,7 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                 // Starting values are kept so the catch block can roll the sensor back. A failed
                 // upload is then retried from the same rows on the next pass.
                 double accumulatedTotal = sensor.AccumulatedTotal;
-                double tempAccumula = 0;
+                double runningTotal = 0;
                 DateTime latestTimeStampUploaded = sensor.LatestTimeStampUploaded;
 
                 try
@@ -579,12 +579,12 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                             DateTime lastDate = DateTime.MinValue;
                             // DateTime.MinValue is used to read the full history for this sensor,
                             // not just the new rows.
-                            var total = AquaflexDatabase.GetDataFromSensorSinceDateTime(sensor.SensorId, sensor.LocationId, lastDate);
-                            foreach (var d in total.Where(d => d.DataTimestamp <= sensor.LatestTimeStampUploaded))
+                            var allData = AquaflexDatabase.GetDataFromSensorSinceDateTime(sensor.SensorId, sensor.LocationId, lastDate);
+                            foreach (var d in allData.Where(d => d.DataTimestamp <= sensor.LatestTimeStampUploaded))
                             {
-                                tempAccumula += (double)(d.SensorData / 1000);
+                                runningTotal += (double)(d.SensorData / 1000);
                             }
-                            sensor.AccumulatedTotal = tempAccumula;
+                            sensor.AccumulatedTotal = runningTotal;
                         }
                         #endregion
 
@@ -616,7 +616,7 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                                 foreach (AquaflexDatabaseSensorData s in sensorData)
                                 {
                                     // check for cancellation before each row processed
-                                    if (cancelToken.IsCancellationRequested)
+                                    if (cancelTokenSource.IsCancellationRequested)
                                         break;
 
                                     if ((int)s.SensorType != sensor.SensorType)
@@ -632,10 +632,10 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
 
                                     // Continues the total rebuilt above. With a previous total of
                                     // 5, a new row of 1500 gives 6.5.
-                                    tempAccumula += (double)(s.SensorData / 1000);
+                                    runningTotal += (double)(s.SensorData / 1000);
                                 }
 
-                                sensor.AccumulatedTotal = tempAccumula;
+                                sensor.AccumulatedTotal = runningTotal;
                                 // Progress moves to the newest row in this batch before the
                                 // upload. If the upload throws, the catch puts it back.
                                 sensor.LatestTimeStampUploaded = sensorData.Last().DataTimestamp;
@@ -657,7 +657,7 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                                 foreach (AquaflexDatabaseSensorData s in sensorData)
                                 {
                                     // check for cancellation before each row processed
-                                    if (cancelToken.IsCancellationRequested)
+                                    if (cancelTokenSource.IsCancellationRequested)
                                         break;
 
                                     if ((int)s.SensorType != sensor.SensorType)
@@ -681,7 +681,7 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                                 foreach (AquaflexDatabaseSensorData s in sensorData)
                                 {
                                     // check for cancellation before each row processed
-                                    if (cancelToken.IsCancellationRequested)
+                                    if (cancelTokenSource.IsCancellationRequested)
                                         break;
 
                                     if ((int)s.SensorType != sensor.SensorType)
@@ -705,7 +705,7 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                                 foreach (AquaflexDatabaseSensorData s in sensorData)
                                 {
                                     // check for cancellation before each row processed
-                                    if (cancelToken.IsCancellationRequested)
+                                    if (cancelTokenSource.IsCancellationRequested)
                                         break;
 
                                     if ((int)s.SensorType != sensor.SensorType)
@@ -730,7 +730,7 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                                 foreach (AquaflexDatabaseSensorData s in sensorData)
                                 {
                                     // check for cancellation before each row processed
-                                    if (cancelToken.IsCancellationRequested)
+                                    if (cancelTokenSource.IsCancellationRequested)
                                         break;
 
                                     if ((int)s.SensorType != sensor.SensorType)
@@ -755,7 +755,7 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                                 foreach (AquaflexDatabaseSensorData s in sensorData)
                                 {
                                     // check for cancellation before each row processed
-                                    if (cancelToken.IsCancellationRequested)
+                                    if (cancelTokenSource.IsCancellationRequested)
                                         break;
 
                                     if ((int)s.SensorType != sensor.SensorType)
@@ -779,7 +779,7 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                                 foreach (AquaflexDatabaseSensorData s in sensorData)
                                 {
                                     // check for cancellation before each row processed
-                                    if (cancelToken.IsCancellationRequested)
+                                    if (cancelTokenSource.IsCancellationRequested)
                                         break;
 
                                     if ((int)s.SensorType != sensor.SensorType)
@@ -806,7 +806,7 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                                 foreach (AquaflexDatabaseSensorData s in sensorData)
                                 {
                                     // check for cancellation before each row processed
-                                    if (cancelToken.IsCancellationRequested)
+                                    if (cancelTokenSource.IsCancellationRequested)
                                         break;
 
                                     if ((int)s.SensorType != sensor.SensorType)
@@ -832,7 +832,7 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
 
                         // A stop during the rows above leaves a partial file: it is not sent, and
                         // the catch below puts the sensor back, so the next pass sends all its rows.
-                        cancelToken.Token.ThrowIfCancellationRequested();
+                        cancelTokenSource.Token.ThrowIfCancellationRequested();
 
                         #region MAPPED CHECKS
                         String url = FTPAddress;
@@ -875,10 +875,10 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
 
                         //Get the FTP Server's Response
                         FtpWebResponse response = (FtpWebResponse)reqFTP.GetResponse();
-                        String X = response.StatusDescription;
-                        if (X.Length > 0)
+                        String statusDescription = response.StatusDescription;
+                        if (statusDescription.Length > 0)
                         {
-                            this._logFile.WriteLine("Server response: " + X);
+                            this._logFile.WriteLine("Server response: " + statusDescription);
                         }
 
                         //Close the respons
@@ -1245,8 +1245,8 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                 // this LogFile.
                 lock (_syncObject)
                 {
-                    TraceListener listner = this.GetTraceListener();
-                    if (listner != null)
+                    TraceListener listener = this.GetTraceListener();
+                    if (listener != null)
                     {
                         Trace.WriteLine(String.Format("{0},{1}", DateTime.Now.ToString("dd/MM/yyyy HHmm"), line));
                         Trace.Flush();
