@@ -212,15 +212,15 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                     if (logFileName != logFile)
                     {
                         // The day's old listener is closed as it is removed, so its file is let go
-                        TraceListener oldListener = System.Diagnostics.Trace.Listeners["AgHubTraceListner"];
-                        System.Diagnostics.Trace.Listeners.Remove("AgHubTraceListner");
+                        TraceListener oldListener = System.Diagnostics.Trace.Listeners["AgHubTraceListener"];
+                        System.Diagnostics.Trace.Listeners.Remove("AgHubTraceListener");
                         if (oldListener != null)
                             oldListener.Close();
-                        TextWriterTraceListener newListener = new System.Diagnostics.TextWriterTraceListener(File.AppendText(logFile), "AgHubTraceListner");
+                        TextWriterTraceListener newListener = new System.Diagnostics.TextWriterTraceListener(File.AppendText(logFile), "AgHubTraceListener");
                         System.Diagnostics.Trace.Listeners.Add(newListener);
                         logFileName = logFile;
                     }
-                    listener = Trace.Listeners["AgHubTraceListner"];
+                    listener = Trace.Listeners["AgHubTraceListener"];
 
 
                 }
@@ -903,7 +903,7 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
 
             List<string> outputText = new List<string>();
 
-            // Headerls
+            // Headers
             outputText.Add(string.Format("{0},{1},{2},{3},{4},{5},{6}",
                 "EventId",
                 "EventWhen",

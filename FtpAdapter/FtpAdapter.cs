@@ -470,7 +470,7 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
         }
         #endregion
 
-        #region ProccessAndUploadThread
+        #region ProcessAndUploadThread
         /// <summary>
         /// Worker function to poll the data sources and output 
         /// the data to the FTP server
@@ -881,7 +881,7 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                             this._logFile.WriteLine("Server response: " + statusDescription);
                         }
 
-                        //Close the respons
+                        //Close the response
                         response.Close();
                         sensor.LastUploadTime = DateTime.Now;
                     }
@@ -1216,16 +1216,16 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                         // The old listener is removed by name and closed before the new one is
                         // added, so lines are not written to yesterday's file as well and its file
                         // is let go.
-                        TraceListener oldListener = Trace.Listeners["FTPTraceListner"];
-                        Trace.Listeners.Remove("FTPTraceListner");
+                        TraceListener oldListener = Trace.Listeners["FTPTraceListener"];
+                        Trace.Listeners.Remove("FTPTraceListener");
                         if (oldListener != null)
                             oldListener.Close();
-                        Trace.Listeners.Add(new TextWriterTraceListener(File.AppendText(newLogFileName), "FTPTraceListner"));
+                        Trace.Listeners.Add(new TextWriterTraceListener(File.AppendText(newLogFileName), "FTPTraceListener"));
                         this.logFileName = newLogFileName;
                     }
 
                     // Check the listener that gets returned is the correct one.
-                    rv = Trace.Listeners["FTPTraceListner"];
+                    rv = Trace.Listeners["FTPTraceListener"];
                 }
                 catch (Exception)
                 { }
