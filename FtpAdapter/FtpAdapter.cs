@@ -582,7 +582,7 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                             var allData = AquaflexDatabase.GetDataFromSensorSinceDateTime(sensor.SensorId, sensor.LocationId, lastDate);
                             foreach (var d in allData.Where(d => d.DataTimestamp <= sensor.LatestTimeStampUploaded))
                             {
-                                runningTotal += (double)(d.SensorData / 1000);
+                                runningTotal += d.SensorData / 1000;
                             }
                             sensor.AccumulatedTotal = runningTotal;
                         }
@@ -632,7 +632,7 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
 
                                     // Continues the total rebuilt above. With a previous total of
                                     // 5, a new row of 1500 gives 6.5.
-                                    runningTotal += (double)(s.SensorData / 1000);
+                                    runningTotal += s.SensorData / 1000;
                                 }
 
                                 sensor.AccumulatedTotal = runningTotal;
