@@ -1052,8 +1052,7 @@ namespace Velsavel.Cyvevo.Uploader.Adapters
                 get
                 {
                     // get the preferences file path
-                    String path = UploaderSettings.InstallPath;
-                    return path;
+                    return UploaderSettings.InstallPath;
                 }
             }
 
