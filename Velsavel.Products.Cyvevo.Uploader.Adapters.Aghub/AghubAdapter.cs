@@ -260,14 +260,14 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                                         volList.Clear();
                                     }
 
-                                    var waterService = new WaterMetricsEvent();
-                                    waterService.SerialNumber = CalculateAgHubSensorId(sensor);
-                                    waterService.WhenEvent = data.DataTimestamp;
+                                    var waterEvent = new WaterMetricsEvent();
+                                    waterEvent.SerialNumber = CalculateAgHubSensorId(sensor);
+                                    waterEvent.WhenEvent = data.DataTimestamp;
                                     // The running total continues from the stored total; for
                                     // example, a stored total of 5.0 and a reading of 250 gives
                                     // 5.25.
                                     accumulatedTotal += (data.Value / 1000);
-                                    waterService.Accumulated = Convert.ToDecimal(accumulatedTotal);
+                                    waterEvent.Accumulated = Convert.ToDecimal(accumulatedTotal);
 
                                 // If more than a period 30minutes, then flow should be 0. We pass a dummy 0.
                                     var secondsFromPreviousTimeStamp = (data.DataTimestamp - previousTimeStamp).TotalSeconds;
@@ -278,14 +278,14 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                                     // by, and gets a flow of 0 too.
                                     if (secondsFromPreviousTimeStamp > 1800 || secondsFromPreviousTimeStamp == 0)
                                     {
-                                        waterService.Flow = new decimal(0);
+                                        waterEvent.Flow = new decimal(0);
                                     }
                                     else
                                     {
-                                        waterService.Flow = Convert.ToDecimal(data.Value / secondsFromPreviousTimeStamp);
+                                        waterEvent.Flow = Convert.ToDecimal(data.Value / secondsFromPreviousTimeStamp);
                                     }
 
-                                    volList.Add(waterService);
+                                    volList.Add(waterEvent);
                                     // Flow is measured from the previous record in the database,
                                     // even when that record went out in an earlier batch.
                                     previousTimeStamp = data.DataTimestamp;
@@ -341,16 +341,16 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                                 {
                                     if (stopThread.IsCancellationRequested)
                                         break;
-                                    var waterService = new WaterMetricsEvent();
-                                    waterService.SerialNumber = CalculateAgHubSensorId(sensor);
-                                    waterService.WhenEvent = (data).DataTimestamp;
-                                    waterService.Accumulated = new decimal(0);
-                                    waterService.Flow = new decimal(0);
+                                    var waterEvent = new WaterMetricsEvent();
+                                    waterEvent.SerialNumber = CalculateAgHubSensorId(sensor);
+                                    waterEvent.WhenEvent = (data).DataTimestamp;
+                                    waterEvent.Accumulated = new decimal(0);
+                                    waterEvent.Flow = new decimal(0);
                                     // The sensor's AccumulatedTotal is added to each depth reading
                                     // as an offset; it is rounded to 2 places after every run at
                                     // 468.
-                                    waterService.WaterLevel = Convert.ToDecimal(data.Value + sensor.AccumulatedTotal);
-                                    depthList.Add(waterService);
+                                    waterEvent.WaterLevel = Convert.ToDecimal(data.Value + sensor.AccumulatedTotal);
+                                    depthList.Add(waterEvent);
                                     // For depth and analog, the record is added before the size
                                     // check, so a batch is sent once it reaches iMaxBulk and the
                                     // leftover step sends the remainder.
@@ -381,13 +381,13 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                                 {
                                     if (stopThread.IsCancellationRequested)
                                         break;
-                                    var waterService = new WaterMetricsEvent();
-                                    waterService.SerialNumber = CalculateAgHubSensorId(sensor);
-                                    waterService.WhenEvent = (data).DataTimestamp;
-                                    waterService.Accumulated = new decimal(0);
-                                    waterService.Flow = new decimal(0);
-                                    waterService.WaterLevel = Convert.ToDecimal(data.Value + sensor.AccumulatedTotal);
-                                    analogList.Add(waterService);
+                                    var waterEvent = new WaterMetricsEvent();
+                                    waterEvent.SerialNumber = CalculateAgHubSensorId(sensor);
+                                    waterEvent.WhenEvent = (data).DataTimestamp;
+                                    waterEvent.Accumulated = new decimal(0);
+                                    waterEvent.Flow = new decimal(0);
+                                    waterEvent.WaterLevel = Convert.ToDecimal(data.Value + sensor.AccumulatedTotal);
+                                    analogList.Add(waterEvent);
                                     if (analogList.Count >= iMaxBulk && analogList.Count > 0)
                                     {
                                         if (generateLocalSensorDataFiles)
