@@ -153,7 +153,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                 }
                 if (sensor.UploadEnabled)
                 {
-                    double suml;
+                    double uploadedSum;
                     // For volume sensors this is always overwritten at 203; the 1.00 is not used.
                     double accumulatedTotal = 1.00;
                     double latestAccumulatedTotalLessLastUploaded = 0.00;
@@ -161,10 +161,10 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                     if (sensor.Type == "Velsavel.Data.Types.VolumeData")
                     {
                         // Get previous accumulated total
-                        suml = db.SumSensorData(sensor, null, sensor.LatestTimeStampUploaded);
+                        uploadedSum = db.SumSensorData(sensor, null, sensor.LatestTimeStampUploaded);
                         // The database sum is divided by 1000 before it is stored, e.g. a sum of
                         // 12345 gives 12.345; the per-record additions at 229 use the same scale.
-                        sensor.AccumulatedTotal = Math.Round(suml / 1000, 4);
+                        sensor.AccumulatedTotal = Math.Round(uploadedSum / 1000, 4);
                     }
                     // The total is saved so the catch block can restore it if an upload fails
                     // partway through.
