@@ -80,8 +80,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
         {
             // The service identifier is the sensor Uid unchanged; the UseTwoDigitSensorTypeUid
             // setting is not used here.
-            var id = sensor.Uid;
-            return id;
+            return sensor.Uid;
         }
 
         private void CheckConfig()
