@@ -153,7 +153,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                 if (sensor.UploadEnabled)
                 {
                     double uploadedSum;
-                    // For volume sensors this is always overwritten at 203; the 1.00 is not used.
+                    // For volume sensors this is always overwritten; the 1.00 is not used.
                     double accumulatedTotal = 1.00;
                     double latestAccumulatedTotalLessLastUploaded = 0.00;
 
@@ -162,7 +162,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                         // Get previous accumulated total
                         uploadedSum = db.SumSensorData(sensor, null, sensor.LatestTimeStampUploaded);
                         // The database sum is divided by 1000 before it is stored, e.g. a sum of
-                        // 12345 gives 12.345; the per-record additions at 229 use the same scale.
+                        // 12345 gives 12.345; the per-record additions use the same scale.
                         sensor.AccumulatedTotal = Math.Round(uploadedSum / 1000, 4);
                     }
                     // The total is saved so the catch block can restore it if an upload fails
@@ -346,8 +346,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                                     waterEvent.Accumulated = new decimal(0);
                                     waterEvent.Flow = new decimal(0);
                                     // The sensor's AccumulatedTotal is added to each depth reading
-                                    // as an offset; it is rounded to 2 places after every run at
-                                    // 468.
+                                    // as an offset; it is rounded to 2 places after every run.
                                     waterEvent.WaterLevel = Convert.ToDecimal(data.Value + sensor.AccumulatedTotal);
                                     depthList.Add(waterEvent);
                                     // For depth and analog, the record is added before the size
@@ -524,7 +523,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                         LogFile.WriteLine("Error," + ex.ToString());
                         // A failure restores the total from before this sensor's batches, but
                         // timestamps from batches already accepted stay advanced. The next run
-                        // recalculates volume totals from the database at 143.
+                        // recalculates volume totals from the database.
                         sensor.AccumulatedTotal = latestAccumulatedTotalLessLastUploaded;
                     }
                     #endregion
