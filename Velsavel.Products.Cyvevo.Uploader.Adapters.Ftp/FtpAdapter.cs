@@ -38,10 +38,10 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
         {
             get
             {
-                var text = (string) Configuration.GetSettingValue("UseTwoDigitSensorTypeUid");
+                var value = (string) Configuration.GetSettingValue("UseTwoDigitSensorTypeUid");
                 // Any value containing 't' in either case, such as "True", counts as true. A
                 // missing value counts as false.
-                return text != null && text.ToLower().Contains('t');
+                return value != null && value.ToLower().Contains('t');
             }
         }
         #endregion
