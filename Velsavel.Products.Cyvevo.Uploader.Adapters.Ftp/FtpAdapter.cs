@@ -144,7 +144,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                     LogFile.WriteLine("Checking data for " + sensor.Name);
 
                     // Get latest data from Aquaflex database
-                    var list = new List<ISensorData>();
+                    var sensorRecords = new List<ISensorData>();
 
                     var latestAccumulatedTotal = 0.0;
                     if (sensor.Type == "Velsavel.Data.Types.VolumeData")
@@ -168,7 +168,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                         // record is not sent again. At most maxUploadCountInt rows come back, and
                         // the remaining rows follow on later runs. If the query fails, the list
                         // stays empty and nothing is uploaded for this sensor.
-                        list = db.ListSensorRecords(sensor, sensor.LatestTimeStampUploaded.AddSeconds(1), DateTime.Now, maxUploadCountInt);
+                        sensorRecords = db.ListSensorRecords(sensor, sensor.LatestTimeStampUploaded.AddSeconds(1), DateTime.Now, maxUploadCountInt);
                     }
                     catch (Exception ex)
                     {
@@ -180,7 +180,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                     // Check if portable pump analog flow station, split data accordingly
                     if (string.IsNullOrEmpty(sensor.PortablePumpAnalogUid))
                     {
-                        multiSensorList.Add(sensor.Uid, list);
+                        multiSensorList.Add(sensor.Uid, sensorRecords);
                     }
                     else
                     {
@@ -192,7 +192,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                         {
                             // If the paired analog sensor is not in the configuration, the unsplit
                             // data is uploaded under the sensor's own Uid.
-                            multiSensorList.Add(sensor.Uid, list);
+                            multiSensorList.Add(sensor.Uid, sensorRecords);
                         }
                         else
                         {
@@ -208,7 +208,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                             foreach (AnalogData analogItem in analogData)
                             {
                                 // Look through the data of the station we're processing
-                                var matchingPortablePumpData = list.Find(item => item.DataDateStamp == analogItem.DataDateStamp) as VolumeData;
+                                var matchingPortablePumpData = sensorRecords.Find(item => item.DataDateStamp == analogItem.DataDateStamp) as VolumeData;
                                 if (matchingPortablePumpData == null)
                                 {
                                     continue;
@@ -352,7 +352,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                             // A pump reading with no analog record at its stamp but a later analog
                             // record is sent as unassigned: the upload mark passes it, so it would
                             // never be sent otherwise. Newer ones wait for their analog record.
-                            var unmatched = list.Where(item => analogData.Any(a => a.DataDateStamp > item.DataDateStamp) && !analogData.Any(a => a.DataDateStamp == item.DataDateStamp)).ToList();
+                            var unmatched = sensorRecords.Where(item => analogData.Any(a => a.DataDateStamp > item.DataDateStamp) && !analogData.Any(a => a.DataDateStamp == item.DataDateStamp)).ToList();
                             if (unmatched.Count > 0)
                             {
                                 var stationName = sensor.Uid + "00";
