@@ -450,7 +450,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
                                 request.Credentials = new NetworkCredential(ftpUserName, ftpPassword);
 
                                 // write bytes of file content to request
-                                var postData = System.Text.Encoding.UTF8.GetBytes(strFileContent.ToString());
+                                var postData = System.Text.Encoding.UTF8.GetBytes(strFileContent);
                                 // The whole body must be written and the stream closed before
                                 // GetResponse, which completes the transfer.
                                 using (var postStream = request.GetRequestStream())
