@@ -51,7 +51,7 @@ namespace Velsavel.Windows.Aquaflex
                         return (System.Diagnostics.TraceListener)l;                                                
                     }
                 }
-                return new AquaflexDatabaseDefautTrace();
+                return new AquaflexDatabaseDefaultTrace();
             }
         }
 

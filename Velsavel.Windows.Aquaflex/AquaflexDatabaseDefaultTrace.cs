@@ -3,7 +3,7 @@ namespace Velsavel.Windows.Aquaflex
 /// <summary>
 /// Both overrides drop every message, so database tracing produces no output.
 /// </summary>
-public class AquaflexDatabaseDefautTrace : System.Diagnostics.TraceListener
+public class AquaflexDatabaseDefaultTrace : System.Diagnostics.TraceListener
 {
     public override void Write(string message)
     {
