@@ -211,7 +211,7 @@ namespace Velsavel.Windows.Aquaflex
                     dataType = typeof(SensorData);
                     break;
                 default:
-                    dataType = dataType = typeof(SensorData);
+                    dataType = typeof(SensorData);
                     break;
             }
             return dataType;
@@ -285,7 +285,7 @@ namespace Velsavel.Windows.Aquaflex
                                     // times 100 plus the meter id, and not the plain Other value.
                                     case (int)AquaflexDatabaseSensorType.Other * 100 + 15:
                                     case (int)AquaflexDatabaseSensorType.Other * 100 + 17:
-                                        p.TypeOfSensor = p.TypeOfSensor = "WellDepth";
+                                        p.TypeOfSensor = "WellDepth";
                                         break;
                                     case (int)AquaflexDatabaseSensorType.Other * 100 + 16:
                                         break;
