@@ -243,14 +243,14 @@ namespace Velsavel.Windows.Aquaflex
                         while (reader.Read())
                         {
 
-                            int mid = (int)reader["METER_ID"];
+                            int meterId = (int)reader["METER_ID"];
                             // Pulse meter channels share one Type column, so the meter id is
                             // folded into the type code: Type 14 with METER_ID 15 gives 1415, and
                             // METER_ID 0 leaves the plain Type value.
-                            int type = mid > 0 ? ((int)reader["Type"]) * 100 + mid : (int)reader["Type"];
+                            int type = meterId > 0 ? ((int)reader["Type"]) * 100 + meterId : (int)reader["Type"];
 
-                            int locid = (int)reader["SENSOR_ID"];
-                            string uid = locid.ToString();
+                            int sensorId = (int)reader["SENSOR_ID"];
+                            string uid = sensorId.ToString();
                             AquaflexDatabaseSensorType dbtype = (AquaflexDatabaseSensorType)type;
 
                             if (dbtype != AquaflexDatabaseSensorType.Aquaflex)
