@@ -465,7 +465,7 @@ namespace Velsavel.Products.Cyvevo.Uploader.Adapters
 
             var networkCode = station.NetworkCode;
             var locationId = station.StationNumber;
-            var sensorId = Velsavel.Windows.Aquaflex.AquaflexDatabase.SensorIdFromStationNumberAndType(networkCode, locationId);
+            var sensorId = Velsavel.Windows.Aquaflex.AquaflexDatabase.SensorIdFromNetworkCodeAndStationNumber(networkCode, locationId);
             var sensorUid = Velsavel.Data.Types.SensorData.GenerateUid(networkCode, locationId, (int)sensorType);
 
             if (sensorType == Velsavel.Windows.Aquaflex.AquaflexDatabaseSensorType.Aquaflex)

@@ -1382,7 +1382,7 @@ namespace Velsavel.Windows.Aquaflex
         /// <param name="networkCode"></param>
         /// <param name="stationNumber"></param>
         /// <returns></returns>
-        public static int SensorIdFromStationNumberAndType(int networkCode, int stationNumber)
+        public static int SensorIdFromNetworkCodeAndStationNumber(int networkCode, int stationNumber)
         {
             int SensorId = stationNumber;
             // Network code times 100 plus station: network 12, station 5 gives 1205. A station

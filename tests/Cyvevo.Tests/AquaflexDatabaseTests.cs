@@ -229,7 +229,7 @@ namespace Cyvevo.Tests
             Assert.Equal(typeof(AquaflexData), AquaflexDatabase.AquaflexDbSensorTypeToDataType(AquaflexDatabaseSensorType.Aquaflex));
             Assert.Equal(typeof(DigitalStateData), AquaflexDatabase.AquaflexDbSensorTypeToDataType(AquaflexDatabaseSensorType.AlarmInput3));
             Assert.Equal(typeof(SensorData), AquaflexDatabase.AquaflexDbSensorTypeToDataType(AquaflexDatabaseSensorType.WellDepthTotal));
-            Assert.Equal(1205, AquaflexDatabase.SensorIdFromStationNumberAndType(12, 5));
+            Assert.Equal(1205, AquaflexDatabase.SensorIdFromNetworkCodeAndStationNumber(12, 5));
             Assert.Equal(
                 new[] { AquaflexDatabaseSensorType.Aquaflex, AquaflexDatabaseSensorType.Aquaflex, AquaflexDatabaseSensorType.AirTemperture, AquaflexDatabaseSensorType.FlowMeterInput1, AquaflexDatabaseSensorType.FlowMeterInput4, AquaflexDatabaseSensorType.Other, AquaflexDatabaseSensorType.AirForce, AquaflexDatabaseSensorType.Other },
                 new[] { 1, 6, 7, 10, 18, 14, 22, 99 }.Select(AquaflexDatabase.AquaflexDatabaseSensorTypeFromStationChannelType).ToArray());
