@@ -1005,7 +1005,7 @@ namespace Velsavel.Windows.Aquaflex
 
             row.DATE_TIME = new DateTime(1970,1,1);
             // This value is overwritten by the Type = 0 at the end, so new rows start as type 0.
-            row.Type = 1;  // Aquaflex
+            row.Type = (int)AquaflexDatabaseSensorType.Aquaflex;
             row.CAL_DISPLAY_1 = 0;
             row.CAL_DISPLAY_2 = 0;
             row.CAL_READING_1 = 0;
