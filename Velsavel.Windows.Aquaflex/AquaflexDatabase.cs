@@ -571,8 +571,7 @@ namespace Velsavel.Windows.Aquaflex
                             sumCmd.Parameters.AddWithValue("@dateTo", To.Value.ToOADate());
 
                             try {
-                                var r = sumCmd.ExecuteScalar();
-                                val = Convert.ToDouble(r);
+                                val = Convert.ToDouble(sumCmd.ExecuteScalar());
                             }
                             catch {}
                             
