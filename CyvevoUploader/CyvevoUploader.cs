@@ -169,7 +169,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
                 return;
             }
 
-            if (e.UpdateAvalible &&
+            if (e.UpdateAvailable &&
                 MessageBox.Show(this, "Version " + e.NewVersion + " of Cyvevo Uploader is available. Download it now?",
                     "Cyvevo Uploader update", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {

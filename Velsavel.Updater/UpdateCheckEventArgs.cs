@@ -5,6 +5,6 @@ namespace Velsavel.Updater
         public string ApplicationName {get;set;}
         public string CurrentVersion { get; set; }
         public string NewVersion { get; set; }
-        public bool UpdateAvalible { get; set; }
+        public bool UpdateAvailable { get; set; }
     }
 }

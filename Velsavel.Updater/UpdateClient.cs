@@ -97,7 +97,7 @@ namespace Velsavel.Updater
             //send updatecheck response
             if (UpdateCheckCompleted != null)
             {
-                UpdateCheckCompleted(this, new UpdateCheckEventArgs{ ApplicationName = this._appName, CurrentVersion = this._appVersion, NewVersion = updateAvailable? result.VersionString:"", UpdateAvalible = updateAvailable });
+                UpdateCheckCompleted(this, new UpdateCheckEventArgs{ ApplicationName = this._appName, CurrentVersion = this._appVersion, NewVersion = updateAvailable? result.VersionString:"", UpdateAvailable = updateAvailable });
             }
 
             return updateAvailable;
@@ -118,7 +118,7 @@ namespace Velsavel.Updater
                         {
                             _errormsg += jex.ToString() + Environment.NewLine;
                         }
-                        UpdateCheckCompleted(this, new UpdateCheckEventArgs { ApplicationName = this._appName, CurrentVersion = this._appVersion, NewVersion = string.Empty, UpdateAvalible = false });
+                        UpdateCheckCompleted(this, new UpdateCheckEventArgs { ApplicationName = this._appName, CurrentVersion = this._appVersion, NewVersion = string.Empty, UpdateAvailable = false });
                     }
                 });
         }

@@ -37,7 +37,7 @@ namespace Cyvevo.Tests
             var older = new UpdateClient("Cyvevo Uploader", "1.2");
             older.UpdateCheckCompleted += (s, e) => checkedArgs = e;
             Assert.True(older.CheckForUpdate());
-            Assert.True(checkedArgs.UpdateAvalible);
+            Assert.True(checkedArgs.UpdateAvailable);
             Assert.Equal("1.5", checkedArgs.NewVersion);
             Assert.Contains(_services.Received("updates"), l => l.EndsWith("/Applications/Cyvevo%20Uploader?InstalledVersion=1.2"));
 
