@@ -205,7 +205,7 @@ namespace Velsavel.Updater
 
         private UpdateDetailsResponse GetUpdateDetails(string server, string appName, string appversion)
         {
-            var result = (UpdateDetailsResponse)null;
+            UpdateDetailsResponse result = null;
 
             if (CheckInternetConnection())
             {
