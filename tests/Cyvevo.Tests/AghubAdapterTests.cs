@@ -14,8 +14,8 @@ using Xunit;
 namespace Cyvevo.Tests
 {
     /// <summary>
-    /// The AgHub adapter (005) uploading from an Aquaflex database to the AgHub stand-in, and the
-    /// uploader core's rules (008) as the adapter uses them
+    /// The AgHub adapter uploading from an Aquaflex database to the AgHub stand-in, and the
+    /// uploader core's rules as the adapter uses them
     /// </summary>
     [Collection("Services")]
     public class AghubAdapterTests : IDisposable

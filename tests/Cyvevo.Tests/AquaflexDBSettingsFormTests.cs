@@ -11,7 +11,7 @@ using Xunit;
 namespace Cyvevo.Tests
 {
     /// <summary>
-    /// The sensor settings dialog (002) for an FtpAdapter, driven through its controls (under Xvfb)
+    /// The sensor settings dialog for an FtpAdapter, driven through its controls (under Xvfb)
     /// </summary>
     public class AquaflexDBSettingsFormTests : IDisposable
     {

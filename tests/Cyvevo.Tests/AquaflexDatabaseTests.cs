@@ -10,7 +10,7 @@ using Xunit;
 namespace Cyvevo.Tests
 {
     /// <summary>
-    /// AquaflexDatabase (012) on an Aquaflex database file made from the Jet stand-in's schema
+    /// AquaflexDatabase on an Aquaflex database file made from the Jet stand-in's schema
     /// </summary>
     public class AquaflexDatabaseTests : IDisposable
     {

@@ -69,7 +69,7 @@ namespace Cyvevo.Tests
     }
 
     /// <summary>
-    /// FtpAdapter (006) on an Aquaflex database made from the Jet stand-in's schema, uploading to pyftpdlib
+    /// FtpAdapter on an Aquaflex database made from the Jet stand-in's schema, uploading to pyftpdlib
     /// </summary>
     public class FtpAdapterTests : IDisposable
     {

@@ -19,7 +19,7 @@ using MonitorRoute = Velsavel.Products.Cyvevo.Monitor.ServiceModel.Types.RadioRo
 namespace Cyvevo.Tests
 {
     /// <summary>
-    /// MonitorAdapter (007) on a Station Database and an Aquaflex database made from the Jet
+    /// MonitorAdapter on a Station Database and an Aquaflex database made from the Jet
     /// stand-in's schemas, posting to the Monitor stand-in of the services program
     /// </summary>
     [Collection("Services")]
