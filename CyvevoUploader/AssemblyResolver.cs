@@ -14,7 +14,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
         /// <summary>
         /// Add an event handler to resolve all missing assemblies
         /// </summary>
-        public static void HandleUnresovledAssemblies()
+        public static void HandleUnresolvedAssemblies()
         {
             AppDomain currentDomain = AppDomain.CurrentDomain;
             currentDomain.AssemblyResolve += new ResolveEventHandler(currentDomain_AssemblyResolve);

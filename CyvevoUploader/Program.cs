@@ -18,7 +18,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
             // library is called by anything, as the very first thing this software does is call a library (If we don't load it at this point,
             // it's possible to miss some assemblies!). This enables an event handler that will replace and links that were broken,
             // pointing them to the correct location based off the location in which this application was installed to.
-            AssemblyResolver.HandleUnresovledAssemblies();
+            AssemblyResolver.HandleUnresolvedAssemblies();
         }
 
         [STAThread]
