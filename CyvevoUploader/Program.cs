@@ -29,7 +29,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
             // The named mutex is held for the life of the process to enforce a single instance.
             // GC.KeepAlive below stops it being collected while the form runs, which would
             // otherwise let a second copy start.
-            System.Threading.Mutex mutx = new System.Threading.Mutex(true, "CyvevoUploader", out createdNew);
+            System.Threading.Mutex mutex = new System.Threading.Mutex(true, "CyvevoUploader", out createdNew);
 
             if (!createdNew)
             {
@@ -43,20 +43,20 @@ namespace Velsavel.Products.Cyvevo.Uploader
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            CyvevoUploader au = new CyvevoUploader();
+            CyvevoUploader mainWindow = new CyvevoUploader();
             if (args.Contains("-minimized"))
             {
                 //application starting as minimized.
-                au.WindowState = FormWindowState.Minimized;
+                mainWindow.WindowState = FormWindowState.Minimized;
                 // Hiding the window and its taskbar entry leaves the app running in the background
                 // when started with -minimized.
-                au.ShowInTaskbar = false;
-                au.Hide();
+                mainWindow.ShowInTaskbar = false;
+                mainWindow.Hide();
             }
 
-            Application.Run(au);
+            Application.Run(mainWindow);
 
-            GC.KeepAlive(mutx);
+            GC.KeepAlive(mutex);
         }
 
         static void StartupCheck()
