@@ -44,8 +44,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
                 //  Possible Paths to search :
                 //  * .\(arg)\(assemblyname).dll
                 assemblyFile = Path.Combine("./", "oldLib", "CyvevoUploaderLib.DLL");
-                Assembly tt = Assembly.LoadFrom(assemblyFile);
-                return tt;
+                return Assembly.LoadFrom(assemblyFile);
 
             }
             if (assemblyName == "FtpAdapter")
@@ -53,16 +52,14 @@ namespace Velsavel.Products.Cyvevo.Uploader
                 //  Possible Paths to search :
                 //  * .\(arg)\(assemblyname).dll
                 assemblyFile = Path.Combine("./", "oldLib", "FtpAdapter.DLL");
-                Assembly tt = Assembly.LoadFrom(assemblyFile);
-                return tt;
+                return Assembly.LoadFrom(assemblyFile);
 
             }
             if( assemblyName == "AqHubAdapter"){
                 //  Possible Paths to search :
                 //  * .\(arg)\(assemblyname).dll
                 assemblyFile = Path.Combine("./", "oldLib", "AqHubAdapter.DLL");
-                Assembly tt = Assembly.LoadFrom(assemblyFile);
-                return tt;
+                return Assembly.LoadFrom(assemblyFile);
             }
 
             if (assemblyName == "System.Data.SQLite")
@@ -82,8 +79,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
                 }
                 assemblyFile = Path.Combine(assemblyFile, "System.Data.SQLite.DLL");
 
-                Assembly nativeAssemblyLoad = Assembly.LoadFrom(assemblyFile);
-                return nativeAssemblyLoad;
+                return Assembly.LoadFrom(assemblyFile);
 
             }
 
