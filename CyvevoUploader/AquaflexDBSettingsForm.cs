@@ -92,41 +92,41 @@ namespace Velsavel.Products.Cyvevo.Uploader
 
             // Profiles are re-read from the database each time the form opens; the saved list only
             // contributes the entries whose Uid matches a profile.
-            var _dbConn = new AquaflexDatabase(_AquaflexAdapter.DatabaseFilePath);
-            var configProps = _dbConn.GetSensorProfiles(useTwoDigitSensorTypeUid);
-            var configConfigList = new AdapterSensorProfileList();
-            AdapterSensorProfile ap;
+            var database = new AquaflexDatabase(_AquaflexAdapter.DatabaseFilePath);
+            var sensorProfiles = database.GetSensorProfiles(useTwoDigitSensorTypeUid);
+            var adapterProfiles = new AdapterSensorProfileList();
+            AdapterSensorProfile adapterProfile;
             // Adapter.Sensors is rebuilt from the database rows, so a saved sensor with no
             // matching profile is dropped when the list is reassigned below.
-            foreach (var prop in configProps)
+            foreach (var sensorProfile in sensorProfiles)
             {
-                ap = _AquaflexAdapter.Sensors.Find(prop.Uid);
-                if (ap == null)
+                adapterProfile = _AquaflexAdapter.Sensors.Find(sensorProfile.Uid);
+                if (adapterProfile == null)
                 {
-                    ap = AdapterSensorProfile.FromSensorProfile(prop);
+                    adapterProfile = AdapterSensorProfile.FromSensorProfile(sensorProfile);
                 }
                 else
                 {
                     // The existing entry is updated in place, so its other saved settings are kept
                     // while name and type follow the database.
-                    ap.Name = prop.Name;                  
-                    ap.TypeOfSensor = prop.TypeOfSensor;
-                    ap.Type = prop.Type;
+                    adapterProfile.Name = sensorProfile.Name;                  
+                    adapterProfile.TypeOfSensor = sensorProfile.TypeOfSensor;
+                    adapterProfile.Type = sensorProfile.Type;
                     // Location fields are overwritten only for location-config rows; other config
                     // types keep their saved location.
-                    if (prop.ConfigType.Contains("tblLocationConfigRow"))
+                    if (sensorProfile.ConfigType.Contains("tblLocationConfigRow"))
                     {
                         // The cast is unchecked: a ConfigId outside the int range throws
                         // OverflowException here.
-                        ap.LocationId = (int)prop.ConfigId;
-                        ap.ConfigType = prop.ConfigType;
-                        ap.ConfigId = prop.ConfigId;
+                        adapterProfile.LocationId = (int)sensorProfile.ConfigId;
+                        adapterProfile.ConfigType = sensorProfile.ConfigType;
+                        adapterProfile.ConfigId = sensorProfile.ConfigId;
                     }
                 }
-                configConfigList.Add(ap);
+                adapterProfiles.Add(adapterProfile);
             }
             // Assigned last, so a database error above leaves the adapter's sensor list unchanged.
-            _AquaflexAdapter.Sensors = configConfigList;
+            _AquaflexAdapter.Sensors = adapterProfiles;
         }
 
         private void UpdateListControls()
@@ -149,21 +149,21 @@ namespace Velsavel.Products.Cyvevo.Uploader
             {
                 var sb = new StringBuilder();
                 sb.AppendLine("Sensor Id,Friendly name,Sensor Type,Sensor Type Id");
-                AquaflexSensorConfigControl uc;
+                AquaflexSensorConfigControl sensorControl;
                 string friendlyname;
                 foreach (var c in configFlowLayoutPanel.Controls)
                 {
                     if (c is AquaflexSensorConfigControl)
                     {
-                        uc = c as AquaflexSensorConfigControl;
-                        if (uc.Sensor.UploadEnabled)
+                        sensorControl = c as AquaflexSensorConfigControl;
+                        if (sensorControl.Sensor.UploadEnabled)
                         {
                             // Commas and line breaks become spaces so a name cannot split a CSV
                             // column or row.
-                            friendlyname = uc.Sensor.Name.Replace(",", " ").Replace(System.Environment.NewLine, " ");
+                            friendlyname = sensorControl.Sensor.Name.Replace(",", " ").Replace(System.Environment.NewLine, " ");
                             // A sensor with a PortablePumpAnalogUid gets " (01-10)" after its Uid,
                             // e.g. "1234 (01-10),Paddock,...".
-                            sb.AppendLine(uc.Sensor.Uid + ((string.IsNullOrEmpty(uc.Sensor.PortablePumpAnalogUid)) ? "" : " (01-10)") + "," + friendlyname + "," + uc.Sensor.Type + "," + uc.Sensor.TypeOfSensor);
+                            sb.AppendLine(sensorControl.Sensor.Uid + ((string.IsNullOrEmpty(sensorControl.Sensor.PortablePumpAnalogUid)) ? "" : " (01-10)") + "," + friendlyname + "," + sensorControl.Sensor.Type + "," + sensorControl.Sensor.TypeOfSensor);
                         }
                     }
                 }
@@ -198,22 +198,22 @@ namespace Velsavel.Products.Cyvevo.Uploader
             {
                 if (c is AquaflexSensorConfigControl)
                 {
-                    var el = c as AquaflexSensorConfigControl;
+                    var sensorControl = c as AquaflexSensorConfigControl;
                     if (PreviousActive != null)
                     {
                         // Controls are matched by Name, built as LocationId followed by
                         // CalculatedSensorId, e.g. location 12 and sensor 3 give "123".
-                        if (el.Name == PreviousActive.LocationId.ToString() + PreviousActive.CalculatedSensorId.ToString())
+                        if (sensorControl.Name == PreviousActive.LocationId.ToString() + PreviousActive.CalculatedSensorId.ToString())
                         {
-                            el.IsActiveSensor = false;
+                            sensorControl.IsActiveSensor = false;
                         }
                     }
 
                     if (NewActive != null)
                     {
-                        if (el.Name == NewActive.LocationId.ToString() + NewActive.CalculatedSensorId.ToString())
+                        if (sensorControl.Name == NewActive.LocationId.ToString() + NewActive.CalculatedSensorId.ToString())
                         {
-                            el.IsActiveSensor = true;                                                  
+                            sensorControl.IsActiveSensor = true;                                                  
                         }
                     }
                 }
