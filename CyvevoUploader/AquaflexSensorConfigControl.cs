@@ -54,25 +54,25 @@ namespace Velsavel.Products.Cyvevo.Uploader
                     portablePumpCombobox.Visible = true;
                     // Only analog sensors from source are offered as pumps. orderby c sorts the
                     // profiles themselves, so AdapterSensorProfile must be comparable.
-                    List<AdapterSensorProfile> lst = (from c in source where c.Type == "Velsavel.Data.Types.AnalogData" orderby c select c).ToList();
+                    List<AdapterSensorProfile> pumps = (from c in source where c.Type == "Velsavel.Data.Types.AnalogData" orderby c select c).ToList();
                     // The placeholder has no Uid. The selection handler recognises it by this
                     // exact Name, so both strings must stay equal.
-                    lst.Insert(0, new AdapterSensorProfile { Name = "Not a portable pump" }); // index zero by convention
+                    pumps.Insert(0, new AdapterSensorProfile { Name = "Not a portable pump" }); // index zero by convention
                     
-                    portablePumpCombobox.DataSource = lst;
+                    portablePumpCombobox.DataSource = pumps;
                     portablePumpCombobox.DisplayMember = "Name";
 
                     // A stored link to a sensor missing from the list is cleared. The combo then
                     // stays on the placeholder.
                     if (!string.IsNullOrEmpty(Sensor.PortablePumpAnalogUid))
                     {
-                        AdapterSensorProfile vp = lst.FirstOrDefault(q => q.Uid == Sensor.PortablePumpAnalogUid);
-                        if (vp == null)
+                        AdapterSensorProfile linkedPump = pumps.FirstOrDefault(q => q.Uid == Sensor.PortablePumpAnalogUid);
+                        if (linkedPump == null)
                         {
                             Sensor.PortablePumpAnalogUid = string.Empty;
                         }
                         else{
-                            portablePumpCombobox.SelectedIndex = lst.IndexOf(vp);
+                            portablePumpCombobox.SelectedIndex = pumps.IndexOf(linkedPump);
                         }
                     }
                     // Subscribed only after the initial selection, so setting DataSource and
@@ -101,15 +101,15 @@ namespace Velsavel.Products.Cyvevo.Uploader
         /// </summary>
         void portablePumpCombobox_SelectedValueChanged(object sender, EventArgs e)
         {
-            AdapterSensorProfile sp = portablePumpCombobox.SelectedItem as AdapterSensorProfile;
+            AdapterSensorProfile selectedPump = portablePumpCombobox.SelectedItem as AdapterSensorProfile;
 
-            if (sp.Name == "Not a portable pump")
+            if (selectedPump.Name == "Not a portable pump")
             {
                 Sensor.PortablePumpAnalogUid = string.Empty;
             }
             else
             {
-                Sensor.PortablePumpAnalogUid = sp.Uid;
+                Sensor.PortablePumpAnalogUid = selectedPump.Uid;
             }
 
 
