@@ -31,8 +31,8 @@ namespace Velsavel.Products.Cyvevo.Uploader
             this.sensorNameLabel = new System.Windows.Forms.Label();
             this.timeLastUploadLabelTitle = new System.Windows.Forms.Label();
             this.lastUploadTimeLabel = new System.Windows.Forms.Label();
-            this.label4 = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
+            this.latestDataUploadLabelTitle = new System.Windows.Forms.Label();
+            this.sensorIdLabelTitle = new System.Windows.Forms.Label();
             this.sensorIdLabel = new System.Windows.Forms.Label();
             this.locationIdLabel = new System.Windows.Forms.Label();
             this.isUploaded = new System.Windows.Forms.CheckBox();
@@ -40,7 +40,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
             this.isUploadedPanel = new System.Windows.Forms.Panel();
             this.accumulatedTotalTextBox = new System.Windows.Forms.TextBox();
             this.accumulatedTotalLabel = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
+            this.locationIdLabelTitle = new System.Windows.Forms.Label();
             this.sensorTypeNameLabel = new System.Windows.Forms.Label();
             this.portablePumpCombobox = new System.Windows.Forms.ComboBox();
             this.isUploadedPanel.SuspendLayout();
@@ -65,7 +65,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
             this.timeLastUploadLabelTitle.Size = new System.Drawing.Size(119, 13);
             this.timeLastUploadLabelTitle.TabIndex = 1;
             this.timeLastUploadLabelTitle.Text = "Time of last upload:";
-            this.timeLastUploadLabelTitle.Click += new System.EventHandler(this.label1_Click);
+            this.timeLastUploadLabelTitle.Click += new System.EventHandler(this.timeLastUploadLabelTitle_Click);
             // 
             // lastUploadTimeLabel
             // 
@@ -78,25 +78,25 @@ namespace Velsavel.Products.Cyvevo.Uploader
             this.lastUploadTimeLabel.TabIndex = 2;
             this.lastUploadTimeLabel.Text = "00:00 00/00/0000 a.m.";
             // 
-            // label4
+            // latestDataUploadLabelTitle
             // 
-            this.label4.AutoSize = true;
-            this.label4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label4.Location = new System.Drawing.Point(553, 28);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(177, 13);
-            this.label4.TabIndex = 3;
-            this.label4.Text = "Time of Latest data uploaded:";
+            this.latestDataUploadLabelTitle.AutoSize = true;
+            this.latestDataUploadLabelTitle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.latestDataUploadLabelTitle.Location = new System.Drawing.Point(553, 28);
+            this.latestDataUploadLabelTitle.Name = "latestDataUploadLabelTitle";
+            this.latestDataUploadLabelTitle.Size = new System.Drawing.Size(177, 13);
+            this.latestDataUploadLabelTitle.TabIndex = 3;
+            this.latestDataUploadLabelTitle.Text = "Time of Latest data uploaded:";
             // 
-            // label2
+            // sensorIdLabelTitle
             // 
-            this.label2.AutoSize = true;
-            this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label2.Location = new System.Drawing.Point(32, 28);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(24, 13);
-            this.label2.TabIndex = 5;
-            this.label2.Text = "ID:";
+            this.sensorIdLabelTitle.AutoSize = true;
+            this.sensorIdLabelTitle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.sensorIdLabelTitle.Location = new System.Drawing.Point(32, 28);
+            this.sensorIdLabelTitle.Name = "sensorIdLabelTitle";
+            this.sensorIdLabelTitle.Size = new System.Drawing.Size(24, 13);
+            this.sensorIdLabelTitle.TabIndex = 5;
+            this.sensorIdLabelTitle.Text = "ID:";
             // 
             // sensorIdLabel
             // 
@@ -137,7 +137,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
             this.latestDataUploadTimePicker.Size = new System.Drawing.Size(195, 26);
             this.latestDataUploadTimePicker.TabIndex = 10;
             this.latestDataUploadTimePicker.Value = new System.DateTime(2012, 6, 13, 0, 0, 0, 0);
-            this.latestDataUploadTimePicker.ValueChanged += new System.EventHandler(this.dateTimePicker1_ValueChanged);
+            this.latestDataUploadTimePicker.ValueChanged += new System.EventHandler(this.latestDataUploadTimePicker_ValueChanged);
             // 
             // isUploadedPanel
             // 
@@ -164,15 +164,15 @@ namespace Velsavel.Products.Cyvevo.Uploader
             this.accumulatedTotalLabel.Text = "Accumulated Total (m3):";
             this.accumulatedTotalLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // label3
+            // locationIdLabelTitle
             // 
-            this.label3.AutoSize = true;
-            this.label3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label3.Location = new System.Drawing.Point(166, 28);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(49, 13);
-            this.label3.TabIndex = 14;
-            this.label3.Text = "Loc ID:";
+            this.locationIdLabelTitle.AutoSize = true;
+            this.locationIdLabelTitle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.locationIdLabelTitle.Location = new System.Drawing.Point(166, 28);
+            this.locationIdLabelTitle.Name = "locationIdLabelTitle";
+            this.locationIdLabelTitle.Size = new System.Drawing.Size(49, 13);
+            this.locationIdLabelTitle.TabIndex = 14;
+            this.locationIdLabelTitle.Text = "Loc ID:";
             // 
             // sensorTypeNameLabel
             // 
@@ -200,15 +200,15 @@ namespace Velsavel.Products.Cyvevo.Uploader
             this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Controls.Add(this.portablePumpCombobox);
             this.Controls.Add(this.sensorTypeNameLabel);
-            this.Controls.Add(this.label3);
+            this.Controls.Add(this.locationIdLabelTitle);
             this.Controls.Add(this.accumulatedTotalLabel);
             this.Controls.Add(this.accumulatedTotalTextBox);
             this.Controls.Add(this.isUploadedPanel);
             this.Controls.Add(this.latestDataUploadTimePicker);
             this.Controls.Add(this.locationIdLabel);
             this.Controls.Add(this.sensorIdLabel);
-            this.Controls.Add(this.label2);
-            this.Controls.Add(this.label4);
+            this.Controls.Add(this.sensorIdLabelTitle);
+            this.Controls.Add(this.latestDataUploadLabelTitle);
             this.Controls.Add(this.lastUploadTimeLabel);
             this.Controls.Add(this.timeLastUploadLabelTitle);
             this.Controls.Add(this.sensorNameLabel);
@@ -226,8 +226,8 @@ namespace Velsavel.Products.Cyvevo.Uploader
         private System.Windows.Forms.Label sensorNameLabel;
         private System.Windows.Forms.Label timeLastUploadLabelTitle;
         private System.Windows.Forms.Label lastUploadTimeLabel;
-        private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label latestDataUploadLabelTitle;
+        private System.Windows.Forms.Label sensorIdLabelTitle;
         private System.Windows.Forms.Label sensorIdLabel;
         private System.Windows.Forms.Label locationIdLabel;
         private System.Windows.Forms.CheckBox isUploaded;
@@ -235,7 +235,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
         private System.Windows.Forms.Panel isUploadedPanel;
         private System.Windows.Forms.TextBox accumulatedTotalTextBox;
         private System.Windows.Forms.Label accumulatedTotalLabel;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label locationIdLabelTitle;
         private System.Windows.Forms.Label sensorTypeNameLabel;
         private System.Windows.Forms.ComboBox portablePumpCombobox;
     }

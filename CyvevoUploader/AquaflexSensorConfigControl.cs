@@ -153,7 +153,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
 
        }
 
-       private void dateTimePicker1_ValueChanged(object sender, EventArgs e)
+       private void latestDataUploadTimePicker_ValueChanged(object sender, EventArgs e)
        {
        }
 
@@ -169,7 +169,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
            }
        }
 
-       private void label1_Click(object sender, EventArgs e)
+       private void timeLastUploadLabelTitle_Click(object sender, EventArgs e)
        {
 
        }
