@@ -45,10 +45,10 @@ namespace Velsavel.Products.Cyvevo.Uploader
 
                     if (!string.IsNullOrEmpty(Velsavel.Cyvevo.Uploader.Aquaflex.AquaflexDatabase.AquaflexDatabaseFile))
                     {
-                        Velsavel.Cyvevo.Uploader.Adapters.AghubAdapter adaOld = new Velsavel.Cyvevo.Uploader.Adapters.AghubAdapter();
+                        Velsavel.Cyvevo.Uploader.Adapters.AghubAdapter adapterOld = new Velsavel.Cyvevo.Uploader.Adapters.AghubAdapter();
 
-                        List<IAdapterSetting> lis = adaOld.GetConfiguration();
-                        Velsavel.Products.Cyvevo.Uploader.Common.AquaflexSensorList sensors = adaOld.SensorList;
+                        List<IAdapterSetting> oldSettings = adapterOld.GetConfiguration();
+                        Velsavel.Products.Cyvevo.Uploader.Common.AquaflexSensorList sensors = adapterOld.SensorList;
 
                         Velsavel.Products.Cyvevo.Uploader.Adapters.AghubAdapter adapterNew = new Velsavel.Products.Cyvevo.Uploader.Adapters.AghubAdapter();
                         adapterNew.Configuration.DatabaseName = Velsavel.Cyvevo.Uploader.Aquaflex.AquaflexDatabase.AquaflexDatabaseFile;
@@ -60,11 +60,11 @@ namespace Velsavel.Products.Cyvevo.Uploader
                             // Each Find assumes the old configuration holds the named setting. A
                             // missing one returns null and throws, and a non-numeric interval
                             // makes int.Parse throw, which aborts the rest of the copy.
-                            adapterNew.UploadFrequency = int.Parse(lis.Find(delegate(Velsavel.Cyvevo.Uploader.IAdapterSetting q) { return q.SettingName == "UploadIntervalMinutes"; }).SettingValue.ToString());
-                            adapterNew.Configuration.SetSettingValue("AgHubUserName", lis.Find(delegate(Velsavel.Cyvevo.Uploader.IAdapterSetting q) { return q.SettingName == "AgHubUserName"; }).SettingValue);
-                            adapterNew.Configuration.SetSettingValue("AgHubPassword", lis.Find(delegate(Velsavel.Cyvevo.Uploader.IAdapterSetting q) { return q.SettingName == "AgHubPassword"; }).SettingValue);
-                            adapterNew.Configuration.SetSettingValue("GenerateLocalSensorDataFiles", lis.Find(delegate(Velsavel.Cyvevo.Uploader.IAdapterSetting q) { return q.SettingName == "GenerateLocalSensorDataFiles"; }).SettingValue);
-                            adapterNew.Configuration.SetSettingValue("UploadIntervalMinutes", lis.Find(delegate(Velsavel.Cyvevo.Uploader.IAdapterSetting q) { return q.SettingName == "UploadIntervalMinutes"; }).SettingValue);
+                            adapterNew.UploadFrequency = int.Parse(oldSettings.Find(delegate(Velsavel.Cyvevo.Uploader.IAdapterSetting q) { return q.SettingName == "UploadIntervalMinutes"; }).SettingValue.ToString());
+                            adapterNew.Configuration.SetSettingValue("AgHubUserName", oldSettings.Find(delegate(Velsavel.Cyvevo.Uploader.IAdapterSetting q) { return q.SettingName == "AgHubUserName"; }).SettingValue);
+                            adapterNew.Configuration.SetSettingValue("AgHubPassword", oldSettings.Find(delegate(Velsavel.Cyvevo.Uploader.IAdapterSetting q) { return q.SettingName == "AgHubPassword"; }).SettingValue);
+                            adapterNew.Configuration.SetSettingValue("GenerateLocalSensorDataFiles", oldSettings.Find(delegate(Velsavel.Cyvevo.Uploader.IAdapterSetting q) { return q.SettingName == "GenerateLocalSensorDataFiles"; }).SettingValue);
+                            adapterNew.Configuration.SetSettingValue("UploadIntervalMinutes", oldSettings.Find(delegate(Velsavel.Cyvevo.Uploader.IAdapterSetting q) { return q.SettingName == "UploadIntervalMinutes"; }).SettingValue);
 
                             //add sensors from the old library to the new adapter config
                             foreach (Velsavel.Products.Cyvevo.Uploader.Common.AquaflexSensor sensor in sensors)
@@ -135,21 +135,21 @@ namespace Velsavel.Products.Cyvevo.Uploader
                     if (!string.IsNullOrEmpty(Velsavel.Cyvevo.Uploader.Aquaflex.AquaflexDatabase.AquaflexDatabaseFile))
                     {
                         //create at the old location and prior to moving
-                        Velsavel.Cyvevo.Uploader.Adapters.FtpAdapter adaOld = new Velsavel.Cyvevo.Uploader.Adapters.FtpAdapter(adaptername);
+                        Velsavel.Cyvevo.Uploader.Adapters.FtpAdapter adapterOld = new Velsavel.Cyvevo.Uploader.Adapters.FtpAdapter(adaptername);
 
                         //we need to use reflection to get the database name prior to moving
-                        List<IAdapterSetting> lis = adaOld.GetConfiguration();
-                        Velsavel.Products.Cyvevo.Uploader.Common.AquaflexSensorList sensors = adaOld.SensorList;
+                        List<IAdapterSetting> oldSettings = adapterOld.GetConfiguration();
+                        Velsavel.Products.Cyvevo.Uploader.Common.AquaflexSensorList sensors = adapterOld.SensorList;
                         // The old FtpAdapter keeps its database file name only in the private
                         // "_preferences" field. If that field or its DatabaseFileName property is
                         // renamed, GetField or GetProperty returns null and this throws.
                         FieldInfo fieldInfo = typeof(Velsavel.Cyvevo.Uploader.Adapters.FtpAdapter).GetField("_preferences", BindingFlags.NonPublic | BindingFlags.Instance);
-                        object preference = fieldInfo.GetValue(adaOld);
-                        PropertyInfo propertyInfo0 = preference.GetType().GetProperty("DatabaseFileName");
-                        string dbName = (string)propertyInfo0.GetValue(preference, null);
+                        object preference = fieldInfo.GetValue(adapterOld);
+                        PropertyInfo propertyInfo = preference.GetType().GetProperty("DatabaseFileName");
+                        string dbName = (string)propertyInfo.GetValue(preference, null);
 
                         //create new adapter
-                        Velsavel.Products.Cyvevo.Uploader.Adapters.FtpAdapter adapterNew = new Velsavel.Products.Cyvevo.Uploader.Adapters.FtpAdapter(adaOld.AdapterName);
+                        Velsavel.Products.Cyvevo.Uploader.Adapters.FtpAdapter adapterNew = new Velsavel.Products.Cyvevo.Uploader.Adapters.FtpAdapter(adapterOld.AdapterName);
                         // The name is set from the old preferences here only so that
                         // Configuration.Filename resolves to the target file for the existence
                         // check. It is overwritten below before saving.
@@ -164,12 +164,12 @@ namespace Velsavel.Products.Cyvevo.Uploader
                             adapterNew.Configuration.DatabaseFilePath = Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments), @"Dralanor Instruments\Aquaflex\Data", adapterNew.Configuration.DatabaseName);
                             // As with the hub settings, every lookup below needs its old setting
                             // name present, and "Upload Period" must parse as an integer.
-                            adapterNew.UploadFrequency = int.Parse(lis.Find(delegate(Velsavel.Cyvevo.Uploader.IAdapterSetting q) { return q.SettingName == "Upload Period"; }).SettingValue.ToString());
-                            adapterNew.Configuration.SetSettingValue("FTPUserName", lis.Find(delegate(Velsavel.Cyvevo.Uploader.IAdapterSetting q) { return q.SettingName == "Login name"; }).SettingValue);
-                            adapterNew.Configuration.SetSettingValue("FTPPassword", lis.Find(delegate(Velsavel.Cyvevo.Uploader.IAdapterSetting q) { return q.SettingName == "Login password"; }).SettingValue);
-                            adapterNew.Configuration.SetSettingValue("FTPUrl", lis.Find(delegate(Velsavel.Cyvevo.Uploader.IAdapterSetting q) { return q.SettingName == "FTP URL"; }).SettingValue);
-                            adapterNew.Configuration.SetSettingValue("FTPFolder", lis.Find(delegate(Velsavel.Cyvevo.Uploader.IAdapterSetting q) { return q.SettingName == "FTP Folder"; }).SettingValue);
-                            adapterNew.Configuration.SetSettingValue("SiteName", lis.Find(delegate(Velsavel.Cyvevo.Uploader.IAdapterSetting q) { return q.SettingName == "Site name"; }).SettingValue);
+                            adapterNew.UploadFrequency = int.Parse(oldSettings.Find(delegate(Velsavel.Cyvevo.Uploader.IAdapterSetting q) { return q.SettingName == "Upload Period"; }).SettingValue.ToString());
+                            adapterNew.Configuration.SetSettingValue("FTPUserName", oldSettings.Find(delegate(Velsavel.Cyvevo.Uploader.IAdapterSetting q) { return q.SettingName == "Login name"; }).SettingValue);
+                            adapterNew.Configuration.SetSettingValue("FTPPassword", oldSettings.Find(delegate(Velsavel.Cyvevo.Uploader.IAdapterSetting q) { return q.SettingName == "Login password"; }).SettingValue);
+                            adapterNew.Configuration.SetSettingValue("FTPUrl", oldSettings.Find(delegate(Velsavel.Cyvevo.Uploader.IAdapterSetting q) { return q.SettingName == "FTP URL"; }).SettingValue);
+                            adapterNew.Configuration.SetSettingValue("FTPFolder", oldSettings.Find(delegate(Velsavel.Cyvevo.Uploader.IAdapterSetting q) { return q.SettingName == "FTP Folder"; }).SettingValue);
+                            adapterNew.Configuration.SetSettingValue("SiteName", oldSettings.Find(delegate(Velsavel.Cyvevo.Uploader.IAdapterSetting q) { return q.SettingName == "Site name"; }).SettingValue);
                             //add sensors from the old library to the new adapter config.
                             foreach (Velsavel.Products.Cyvevo.Uploader.Common.AquaflexSensor sensor in sensors)
                             {
@@ -241,10 +241,10 @@ namespace Velsavel.Products.Cyvevo.Uploader
 
             // Checking the longer suffix first matters, because "AdapterPreferences.bin" also
             // contains "Preferences.bin" and would otherwise leave "Adapter" on the name.
-            int addExtra = !location.Contains("AdapterPreferences") ? "Preferences.bin".Length : "AdapterPreferences.bin".Length;
-            int extraIndex = !location.Contains("AdapterPreferences") ? location.IndexOf("Preferences.bin") : location.IndexOf("AdapterPreferences.bin");
+            int suffixLength = !location.Contains("AdapterPreferences") ? "Preferences.bin".Length : "AdapterPreferences.bin".Length;
+            int suffixIndex = !location.Contains("AdapterPreferences") ? location.IndexOf("Preferences.bin") : location.IndexOf("AdapterPreferences.bin");
 
-            return location.Remove(extraIndex, addExtra);
+            return location.Remove(suffixIndex, suffixLength);
         }
     }
 }
