@@ -192,7 +192,7 @@ namespace Velsavel.Products.Cyvevo.Uploader
                                 };
 
                                 //counters can appear to be config IDs on old library
-                                switch ((Velsavel.Windows.Aquaflex.AquaflexDatabaseSensorType)sensor.CalculatedType)
+                                switch (sensor.CalculatedType)
                                 {
                                     // Accumulated and total variants map to the same sensor kind.
                                     case Velsavel.Windows.Aquaflex.AquaflexDatabaseSensorType.RaingaugeAccumulated:
